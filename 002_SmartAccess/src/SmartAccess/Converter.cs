@@ -1,0 +1,94 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+
+namespace SmartAccess
+{
+    public static class Converter
+    {
+        /// <summary>
+        /// Passing a null type makes the column layout come from the runtime type of the first
+        /// element.
+        /// </summary>
+        public static DataTable GetDataTableFromIEnumerable(IEnumerable aIEnumerable)
+        {
+            return GetDataTableFromIEnumerable(aIEnumerable, (Type)null);
+        }
+        public static DataTable GetDataTableFromIEnumerable(IEnumerable aIEnumerable, Type baseType)
+        {
+            DataTable oDataTable = new DataTable();
+            if (aIEnumerable != null)
+            {
+                object oType = null;
+                Type oBaseType;
+                if (baseType == null)
+                {
+                    // Only the first element is read; its runtime type sets the columns for every
+                    // row, so later items of another type can throw from GetValue.
+                    foreach (object obj in aIEnumerable)
+                    {
+                        oType = obj;
+                        break;
+                    }
+                    // An empty sequence, or one whose first element is null, returns a table with
+                    // no columns and no rows.
+                    if (oType == null)
+                        return oDataTable;
+                    oBaseType = oType.GetType();
+                }
+                else
+                {
+                    oBaseType = baseType;
+                }
+                PropertyInfo[] oPropertyInfo = oBaseType.GetProperties();
+                DataColumn oDataColumn;
+                foreach (PropertyInfo item in oPropertyInfo)
+                {
+                    PropertyInfo oPropInfo = item;
+                    oDataColumn = new DataColumn() { ColumnName = oPropInfo.Name };
+                    // Nullable DateTime and int columns take the underlying type because a
+                    // DataColumn cannot hold a Nullable type; other nullable types pass through as
+                    // they are.
+                    if (oPropInfo.PropertyType == typeof(DateTime?))
+                    {
+                        oDataColumn.DataType = typeof(DateTime);
+                    }
+                    else if (oPropInfo.PropertyType == typeof(int?))
+                    {
+                        oDataColumn.DataType = typeof(int);
+                    }
+                    else
+                    {
+                        oDataColumn.DataType = oPropInfo.PropertyType;
+                    }
+                    oDataTable.Columns.Add(oDataColumn);
+                }
+                foreach (object item in aIEnumerable)
+                {
+                    DataRow oDataRow = oDataTable.NewRow();
+
+                    foreach (PropertyInfo item1 in oPropertyInfo)
+                    {
+                        PropertyInfo oPropInfo = item1;
+                        object oValue = oPropInfo.GetValue(item, null);
+
+                        // A null property value is written as an empty string, which a non-string
+                        // column must convert, so for typed columns such as DateTime or int the
+                        // assignment can throw.
+                        if (oValue != null)
+                            oDataRow[oPropInfo.Name] = oValue;
+                        else
+                            oDataRow[oPropInfo.Name] = "";
+                    }
+                    oDataTable.Rows.Add(oDataRow);
+                }
+            }
+            return oDataTable;
+        }
+        public static DataTable GetDataTableFromDataTable(DataTable aIEnumerable, Type baseType)
+        {
+            return aIEnumerable;
+        }
+    }
+}
