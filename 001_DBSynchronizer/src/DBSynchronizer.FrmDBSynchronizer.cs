@@ -15,7 +15,7 @@ using Ionic.Zip;
 using Lotus.Data;
 using Utility;
 using SmartAccess;
-using CYROTEC.DataObjects;
+using LBA.DataObjects;
 
 namespace DBSynchronizer
 {

@@ -5,17 +5,14 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using LBA.DataObjects;
-using ZalreTro.SYBEVAN.POS;
 using Lotus.Data;
 using TORVEZA;
 using TORVEZA.Common;
-using CYDAVIA.Master;
 using AlriTra.License;
 using DBSynchronizer;
 using DevExpress.XtraEditors;
 using Utility;
 using SmartAccess;
-using SYBEVANDataService.POS.LogIN;
 using ZalreTro.TORVEZA_CommanForms;
 using MilaNo;
 #endregion

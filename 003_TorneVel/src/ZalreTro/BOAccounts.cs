@@ -20,7 +20,7 @@ namespace ZalreTro
                 // Arguments are passed positionally, so their order must match the parameter order
                 // of the stored procedure; reordering here silently shifts values into the wrong
                 // columns.
-                returnValue = Convert.ToInt32(CYROTEC.DataObjects.DBTask.ExecuteScalar(SmartAccess.Data_File.dbConn, "SpExpenses", Type, ID, ExpensesName, ExpensesType, ExpensesAmount, Remarks, Extinct));
+                returnValue = Convert.ToInt32(LBA.DataObjects.DBTask.ExecuteScalar(SmartAccess.Data_File.dbConn, "SpExpenses", Type, ID, ExpensesName, ExpensesType, ExpensesAmount, Remarks, Extinct));
             }
             catch (Exception ex)
             {
@@ -36,7 +36,7 @@ namespace ZalreTro
 
             try
             {
-                returnValue = Convert.ToInt32(CYROTEC.DataObjects.DBTask.ExecuteScalar(SmartAccess.Data_File.dbConn, "SpSalary", Type, ID, EmployeeName, EmployeeMonth, PayHead, Amount, Remarks, Extinct));
+                returnValue = Convert.ToInt32(LBA.DataObjects.DBTask.ExecuteScalar(SmartAccess.Data_File.dbConn, "SpSalary", Type, ID, EmployeeName, EmployeeMonth, PayHead, Amount, Remarks, Extinct));
             }
             catch (Exception ex)
             {

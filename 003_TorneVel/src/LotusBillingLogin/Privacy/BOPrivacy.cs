@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using SmartAccess;
-using LotusBillingLogin.Account;
 
 namespace LotusBillingLogin.Privacy
 {

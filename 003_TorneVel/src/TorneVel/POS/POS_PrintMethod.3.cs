@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Connection;
 using Utility;
 using System.Windows;
 using System.Windows.Forms;

@@ -1,6 +1,4 @@
 using DBSynchronizer;
-using TorneVel.Library;
-using TorneVel.Master;
 
 namespace TorneVel.POS
 {
