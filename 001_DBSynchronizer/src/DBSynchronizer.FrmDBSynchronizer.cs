@@ -188,8 +188,8 @@ namespace DBSynchronizer
                             string tmpConStr = sb.ToString();
                             updateConfigFile(tmpConStr);
                             doc.Load(ReadXML);
-                            doc.SelectSingleNode("ClientConfiguration/Connection/AlriTraTagERP").InnerText = tmpConStr;
                             string encryptedtxt = NORRIVIO.Common.ConvertEncrypt.ConvertEncryptString(tmpConStr);
+                            doc.SelectSingleNode("ClientConfiguration/Connection/DataBaseERP").InnerText = encryptedtxt;
 
                             // The reader holds the file open, so it is closed before Save writes
                             // to the same path.
