@@ -1011,9 +1011,9 @@ namespace MilaNo
                 mailMessage.Subject = subject;
                 mailMessage.Body = msg;
                 // Port 587 with EnableSsl uses STARTTLS to the Gmail SMTP server, authenticating
-                // with the sender address and password.
-                smptclient.Port = 587;
-                smptclient.Host = "smtp.gmail.com";
+                // with the sender address and password. appSettings SmtpHost/SmtpPort override both.
+                smptclient.Port = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
+                smptclient.Host = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
                 smptclient.EnableSsl = true;
                 smptclient.UseDefaultCredentials = false;
                 smptclient.Credentials = new System.Net.NetworkCredential(fromMail, password);
