@@ -75,7 +75,7 @@ namespace ZalreTro.TORVEZA_CommanForms
                     return;
                 }
                 DataSet ds = DBTask.ExecuteDataset(Data_File.dbConn, CommandType.Text,
-                    "select ENTID, EMPID, USERNAME, LOGGINNAME from UserSetting where LOGGINNAME = @LOGGINNAME and [PASSWORD] = @PASSWORD",
+                    "select EMPID, LOGGINNAME, LOCCODE from UserSetting where LOGGINNAME = @LOGGINNAME and [PASSWORD] = @PASSWORD",
                     new SqlParameter("@LOGGINNAME", txtUserName.Text.Trim()), new SqlParameter("@PASSWORD", txtPassword.Text));
                 if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
                 {
@@ -87,7 +87,7 @@ namespace ZalreTro.TORVEZA_CommanForms
                 DataRow row = ds.Tables[0].Rows[0];
                 Data_File.S_LOGNAME = CommonMethod.isnull(Convert.ToString(row["LOGGINNAME"]), "");
                 Data_File.S_EMPID = CommonMethod.isnull(Convert.ToString(row["EMPID"]), "");
-                Data_File.S_LOCCODE = CommonMethod.isnull(Convert.ToString(row["ENTID"]), "1");
+                Data_File.S_LOCCODE = CommonMethod.isnull(Convert.ToString(row["LOCCODE"]), "1");
                 Data_File.S_TERMINAL = Environment.MachineName;
                 Data_File.S_LOGIN_DATETIME = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
                 new Data_File().ADD_LoginDetails(Data_File.S_LOGNAME, Data_File.S_TERMINAL);
