@@ -17,9 +17,9 @@ namespace DBSynchronizer.Properties
             }
         }
 
-        internal static System.Drawing.Bitmap Completed
+        internal static System.Drawing.Bitmap Completed1
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Completed"); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Completed1"); }
         }
 
         internal static System.Drawing.Bitmap DBSynch
@@ -27,9 +27,9 @@ namespace DBSynchronizer.Properties
             get { return (System.Drawing.Bitmap)ResourceManager.GetObject("DBSynch"); }
         }
 
-        internal static System.Drawing.Bitmap Start
+        internal static System.Drawing.Bitmap Start1
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Start"); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Start1"); }
         }
     }
 }
