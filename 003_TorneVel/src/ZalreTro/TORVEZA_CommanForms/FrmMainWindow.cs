@@ -60,6 +60,7 @@ namespace ZalreTro.TORVEZA_CommanForms
             SimpleButton btn = new SimpleButton();
             btn.Text = Caption;
             btn.Image = Picture;
+            btn.TextImageRelation = TextImageRelation.ImageAboveText;
             btn.Size = new Size(150, 90);
             btn.Margin = new Padding(8);
             btn.Click += OnClick;
