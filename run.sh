@@ -3,7 +3,7 @@
 # (under Xvfb when there is no display). The services stop when the program ends.
 set -e
 cd "$(dirname "$0")"
-dotnet build 003_TorneVel/LotusBillingLogin.csproj -nologo -v q -p:WithReports=true
+dotnet build 003_TorneVel/LotusBillingLogin.csproj -nologo -v q
 bash scripts/services.sh start
 trap 'bash scripts/services.sh stop' EXIT
 export MONO_IOMAP=all LANG=en_GB.UTF-8

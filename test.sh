@@ -1,10 +1,11 @@
 #!/bin/bash
 # Builds everything and runs every test, with PostgreSQL and the stand-in services started
-# for the run and stopped after it.
+# for the run and stopped after it (LOTUS_KEEP_SERVICES=1 leaves them running). Runs take
+# turns: the program's files sit beside the one shared test host.
 set -e
 cd "$(dirname "$0")"
-dotnet build tests/LotusBilling.Tests/LotusBilling.Tests.csproj -nologo -v q -p:WithReports=true
+dotnet build tests/LotusBilling.Tests/LotusBilling.Tests.csproj -nologo -v q
 bash scripts/services.sh start
-trap 'bash scripts/services.sh stop' EXIT
+[ "$LOTUS_KEEP_SERVICES" = 1 ] || trap 'bash scripts/services.sh stop' EXIT
 export MONO_IOMAP=all LANG=en_GB.UTF-8
-xvfb-run -a dotnet test tests/LotusBilling.Tests/LotusBilling.Tests.csproj --no-build -nologo "$@"
+flock /tmp/lotus-tests.lock xvfb-run -a dotnet test tests/LotusBilling.Tests/LotusBilling.Tests.csproj --no-build -nologo "$@"

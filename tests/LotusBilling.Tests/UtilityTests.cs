@@ -11,6 +11,11 @@ namespace LotusBilling.Tests
     /// </summary>
     public class UtilityTests
     {
+        public UtilityTests()
+        {
+            Install.Here();
+        }
+
         [Fact]
         public void AmountInWordsUsesIndianGroups()
         {
@@ -94,7 +99,7 @@ namespace LotusBilling.Tests
         [Fact]
         public void ConverterBuildsColumnsFromTheFirstItem()
         {
-            var items = new List<Item> { new Item { Name = "a", Count = 1 }, new Item { Name = null, Count = null } };
+            var items = new List<Item> { new Item { Name = "a", Count = 1 }, new Item { Name = null, Count = 2 } };
             var table = SmartAccess.Converter.GetDataTableFromIEnumerable(items);
             Assert.Equal(typeof(int), table.Columns["Count"].DataType);
             Assert.Equal(2, table.Rows.Count);

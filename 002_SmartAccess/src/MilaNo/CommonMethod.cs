@@ -599,14 +599,13 @@ namespace MilaNo
         {
             if (date != "" && date != null)
             {
-                // Both formats are tried in turn: after the dash parse the result is a DateTime
-                // string in the current culture, which is parsed again as dd/MM/yyyy when it
-                // contains '/'. Either parse throws on text that does not match.
+                // The separator picks the format, dd-MM-yyyy or dd/MM/yyyy; the result is a
+                // DateTime string in the current culture. Text that does not match throws.
                 if (date.Contains('-'))
                 {
                     date = DateTime.ParseExact(isnull(date, "01/01/1990"), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString();
                 }
-                if (date.Contains('/'))
+                else if (date.Contains('/'))
                 {
                     date = DateTime.ParseExact(isnull(date, "01/01/1990"), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString();
                 }

@@ -58,7 +58,7 @@ namespace TorneVel
             this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
             this.dockPanelStockAnalysisGroupButton = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockPanel2_Container = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::LotusBillingLogin.WaitForm1), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DBSynchronizer.ERP_Application.WaitForm1), true, true);
             ((System.ComponentModel.ISupportInitialize)(this.pivGridConStockReport)).BeginInit();
             this.panel3.SuspendLayout();
             this.FloLayPanButtonGroup.SuspendLayout();

@@ -450,7 +450,7 @@ namespace TorneVel
             this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
             this.dockPanelInventoryMovementGroupButton = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockPanel2_Container = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::LotusBillingLogin.WaitForm1), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DBSynchronizer.ERP_Application.WaitForm1), true, true);
             ((System.ComponentModel.ISupportInitialize)(this.pivGridConStockMovementReport)).BeginInit();
             this.panel4.SuspendLayout();
             this.FloLayPanButtonGroup.SuspendLayout();

@@ -58,7 +58,7 @@ namespace TorneVel
             this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
             this.dockPaneSalesCollectionGroupButton = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockPanel2_Container = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(LotusBillingLogin.WaitForm1), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(DBSynchronizer.ERP_Application.WaitForm1), true, true);
             ((System.ComponentModel.ISupportInitialize)(this.pivGridConCollectionReport)).BeginInit();
             this.panel6.SuspendLayout();
             this.FloLayPanButtonGroup.SuspendLayout();

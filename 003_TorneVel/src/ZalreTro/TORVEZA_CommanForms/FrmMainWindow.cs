@@ -32,6 +32,10 @@ namespace ZalreTro.TORVEZA_CommanForms
             pnlMenu.Padding = new Padding(12);
             pnlMenu.BackColor = Color.Transparent;
             Controls.Add(pnlMenu);
+            AddButton("Invoice Report", ZalreTro.Properties.Resources.MainInvoiceReport, delegate { TorneVel.FrmSalesAnalysisReport.Default.Show(); });
+            AddButton("Cash Report", ZalreTro.Properties.Resources.MainCompanyAccountsReport, delegate { TorneVel.FrmCashAnalysisReport.Default.Show(); });
+            AddButton("Collection Report", ZalreTro.Properties.Resources.MainClientPaymentReport, delegate { TorneVel.FrmCollectionSalesAnalysisReport.Default.Show(); });
+            AddButton("Attendance Report", ZalreTro.Properties.Resources.MainAttandance, delegate { TorneVel.FrmDailyAttendanceReport.Default.Show(); });
             AddButton("Leave Category", ZalreTro.Properties.Resources.MainLeavePolicy, delegate { ZalreTro.HRAndPayroll.FrmAddLeaveCategory.Default.Show(); });
             AddButton("Bill Printing", ZalreTro.Properties.Resources.MainPrinterSettings, btnBillPrint_Click);
             AddButton("DB Synchronizer", ZalreTro.Properties.Resources.MainBackup, delegate { DBSynchronizer.FrmDBSynchronizer.Default.ShowDialog(); });
