@@ -27,15 +27,22 @@ namespace LotusBilling.Tests
                 HashSet<Form> answered = new HashSet<Form>();
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    // Only the newest open form is answered, as a user answers the one on top.
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                    if (form != null && !answered.Contains(form))
                     {
-                        if (!form.Visible || answered.Contains(form)) continue;
                         string text = MessageText(form);
                         string button = answer(form);
-                        if (button == null) continue;
+                        if (button == null) return;
                         answered.Add(form);
                         if (text != null) Messages.Add(text);
-                        Click(form, button);
+                        // Clicked from the message queue, so a dialog the click opens runs its
+                        // own loop while this timer goes on answering.
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            try { Click(form, button); }
+                            catch (Exception ex) { error = error ?? ex; form.Close(); }
+                        }));
                     }
                 };
                 timer.Start();

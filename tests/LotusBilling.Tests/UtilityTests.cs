@@ -104,7 +104,7 @@ namespace LotusBilling.Tests
             Assert.Equal(typeof(int), table.Columns["Count"].DataType);
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("", table.Rows[1]["Name"]);
-            Assert.Equal(0, SmartAccess.Converter.GetDataTableFromIEnumerable(new List<Item>()).Columns.Count);
+            Assert.Empty(SmartAccess.Converter.GetDataTableFromIEnumerable(new List<Item>()).Columns);
         }
 
         [Fact]

@@ -104,7 +104,7 @@ namespace ZalreTro.TORVEZA_CommanForms
 
         private void MainWindow_FormClosed(object sender, FormClosedEventArgs e)
         {
-            new Data_File().Update_LoginDetails(Data_File.S_LOGNAME, Data_File.S_TERMINAL, "0");
+            new Data_File().Update_LoginDetails(Data_File.S_LOGNAME, Data_File.S_TERMINAL, "N");
             Close();
         }
 
