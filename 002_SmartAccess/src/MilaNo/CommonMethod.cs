@@ -157,17 +157,13 @@ namespace MilaNo
             {
                 IntPtr pBytes;
                 Int32 dwCount;
-                // How many characters are in the string?
-                dwCount = szString.Length;
-                // One extra character for the terminating null that StringToCoTaskMemAnsi appends.
-                dwCount += 1; // To adding null character to the string
-                // Multiplying by the maximum DBCS character size covers the worst-case ANSI byte
-                // length. On a single-byte code page this is 1, so the count equals length plus
-                // one and the trailing null is sent too.
-                dwCount *= Marshal.SystemMaxDBCSCharSize;
                  // The string is converted to the ANSI code page, so characters outside it are not
                  // sent as typed.
                  pBytes = Marshal.StringToCoTaskMemAnsi(szString);
+                // How many bytes did it convert to? They end at the terminating null that
+                // StringToCoTaskMemAnsi appends, which is sent too.
+                for (dwCount = 0; Marshal.ReadByte(pBytes, dwCount) != 0; dwCount++) { }
+                dwCount += 1; // To adding null character to the string
                  SendBytesToPrinter(szPrinterName, pBytes, dwCount);
                  // The buffer is freed after sending; it is unmanaged memory the GC will not
                  // reclaim.
