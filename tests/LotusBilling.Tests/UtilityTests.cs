@@ -42,6 +42,10 @@ namespace LotusBilling.Tests
             CommonMethod.GetPeriod(CommonMethod.FinanceFreqType.Monthly, new DateTime(2026, 2, 14), out from, out to);
             Assert.Equal(new DateTime(2026, 2, 1), from);
             Assert.Equal(new DateTime(2026, 2, 28), to);
+            DevExpress.XtraEditors.DateEdit fromEdit = new DevExpress.XtraEditors.DateEdit(), toEdit = new DevExpress.XtraEditors.DateEdit();
+            Assert.True(CommonMethod.FinancePeriodWiseReportsDateRun(CommonMethod.FinanceFreqType.Daily, fromEdit, toEdit));
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), fromEdit.Text);
+            Assert.Equal(fromEdit.Text, toEdit.Text);
         }
 
         [Fact]
