@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Globalization;
@@ -52,6 +53,32 @@ namespace LotusBilling.Tests
             Assert.Equal(before, Ui.Messages.Count);
             Assert.Equal("30", LotusBillingLogin.Program.Days_Left);
             Assert.True(LotusBillingLogin.Program.is_Trial);
+        }
+
+        [Fact]
+        public void AnUnreachableDatabaseOpensTheSynchronizerFirst()
+        {
+            string stored = Global_Data.connConfig["DataBaseERP"], conn = Data_File.dbConn;
+            Global_Data.connConfig["DataBaseERP"] = WinNest.EncryptData.Encryption.Encrypt(conn.Replace(DatabaseFixture.Database, "NoSuchDatabase"));
+            List<string> seen = new List<string>();
+            try
+            {
+                Ui.Run(RunMain, form =>
+                {
+                    if (form is DBSynchronizer.FrmDBSynchronizer) { seen.Add("synchronizer"); return "close"; }
+                    if (form is ZalreTro.TORVEZA_CommanForms.FrmLogin) { seen.Add("login"); return "close"; }
+                    string text = Ui.MessageText(form);
+                    if (text == null) return null;
+                    seen.Add(text);
+                    return "OK";
+                });
+            }
+            finally
+            {
+                Global_Data.connConfig["DataBaseERP"] = stored;
+                Data_File.dbConn = conn;
+            }
+            Assert.Equal(new[] { "synchronizer", "Can't Get Date From Server." }, seen.Where(m => !m.Contains("not implemented")));
         }
 
         [Fact]
