@@ -62,9 +62,13 @@ CREATE TABLE IF NOT EXISTS reportlayout (
     layout      varchar NOT NULL DEFAULT ''
 )
 GO
-INSERT INTO reportlayout (reportname, layout) VALUES
-    ('CompanyAccountReport', ''), ('InvoiceReport', ''), ('InvoiceCollectionReport', ''), ('DailyAttendanceReport', '')
-ON CONFLICT (reportname) DO NOTHING
+-- Each report starts with a stored layout that keeps the form's own arrangement: opening a report
+-- writes its stored layout to ImportReport.xml, which Save Layout reads first (an empty layout
+-- writes no file, so the first save would fail).
+INSERT INTO reportlayout (reportname, layout)
+SELECT r, '<PivotGridLayout version="1" />'
+FROM unnest(ARRAY['CompanyAccountReport', 'InvoiceReport', 'InvoiceCollectionReport', 'DailyAttendanceReport']) AS r
+ON CONFLICT (reportname) DO UPDATE SET layout = EXCLUDED.layout WHERE reportlayout.layout = ''
 GO
 CREATE TABLE IF NOT EXISTS autonumber (
     name        varchar(20) PRIMARY KEY,
