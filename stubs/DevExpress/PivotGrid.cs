@@ -477,6 +477,9 @@ namespace DevExpress.XtraPivotGrid
                     AutoSize = true,
                     Text = f.DisplayText,
                     Font = font,
+                    // Mono draws no text in a bordered label through TextRenderer (the program turns
+                    // compatible text rendering off).
+                    UseCompatibleTextRendering = true,
                     BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle,
                     BackColor = Color.FromArgb(250, 250, 250),
                     Padding = new Padding(4, 2, 4, 2),
@@ -527,36 +530,16 @@ namespace DevExpress.XtraPivotGrid
 
         // ---- print and export ----
 
-        /// <summary>Shows the pivot's print preview: the PrintDocument in a PrintPreviewDialog when a
-        /// printer is installed, else the same pages in the stand-in's preview window.</summary>
+        /// <summary>Shows the pivot's print preview: the print document's pages in the stand-in's preview
+        /// window (Mono's PrintPreviewDialog draws landscape pages on portrait paper, cutting them off).</summary>
         public void ShowRibbonPrintPreview()
         {
             PivotTableModel m = PivotTableModel.Build(this, true);
             Form owner = FindForm();
             using (PivotPrintDocument doc = new PivotPrintDocument(this, m))
+            using (PivotPrintPreviewForm dlg = new PivotPrintPreviewForm(doc))
             {
-                bool printer;
-                try { printer = doc.PrinterSettings.IsValid; }
-                catch (Exception) { printer = false; }
-                if (printer)
-                {
-                    using (PrintPreviewDialog dlg = new PrintPreviewDialog())
-                    {
-                        dlg.Document = doc;
-                        dlg.Text = "Print Preview";
-                        dlg.UseAntiAlias = true;
-                        dlg.Width = 1000;
-                        dlg.Height = 700;
-                        if (owner != null) dlg.ShowDialog(owner); else dlg.ShowDialog();
-                    }
-                }
-                else
-                {
-                    using (PivotPrintPreviewForm dlg = new PivotPrintPreviewForm(doc))
-                    {
-                        if (owner != null) dlg.ShowDialog(owner); else dlg.ShowDialog();
-                    }
-                }
+                if (owner != null) dlg.ShowDialog(owner); else dlg.ShowDialog();
             }
         }
 

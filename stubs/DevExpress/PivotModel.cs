@@ -794,7 +794,7 @@ namespace DevExpress.XtraPivotGrid
         }
     }
 
-    /// <summary>The print preview used when no printer is installed: the document's pages (drawn by
+    /// <summary>The print preview: the document's pages (drawn by
     /// the same PrintPage code) shown one under another, with zoom, page count, Print and Close.</summary>
     internal sealed class PivotPrintPreviewForm : Form
     {
