@@ -89,7 +89,7 @@ namespace LotusBilling.Tests
                 if (Query("select id from addleavecategory").Rows.Count == 0)
                 {
                     // The first category is typed into the placeholder row.
-                    grid.Rows[0]["ItemName"] = "Sick Leave";
+                    grid.Rows[0]["ItemName"] = "Annual Leave";
                     grid.Rows[0]["LeaveCount"] = 10;
                     Ui.Click(frm, "Save");
                     grid = Ui.Field<DataTable>(frm, "dtLeaveCategoryLoad");
