@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using WinNest.EncryptData;
 
@@ -60,19 +59,7 @@ namespace Lotus.Data
         /// </summary>
         public static bool CheckDbConn(string ConnectionString)
         {
-            try
-            {
-                using (SqlConnection conn = new SqlConnection(ConnectionString))
-                {
-                    conn.Open();
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "Global_Data : CheckDbConn", ex.Message);
-                return false;
-            }
+            return TORVEZA.Common.Global.IsServerConnected(ConnectionString);
         }
 
         /// <summary>
