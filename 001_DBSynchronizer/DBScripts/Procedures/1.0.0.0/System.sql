@@ -193,17 +193,8 @@ GO
 -- Same as get_modify: every row of the table named TableName as one result set (empty when the
 -- name is unknown).
 CREATE OR REPLACE FUNCTION get_table(tablename varchar DEFAULT '') RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
-#variable_conflict use_column
-DECLARE c refcursor; t name;
 BEGIN
-    SELECT tb.tablename INTO t FROM pg_tables tb
-    WHERE tb.schemaname = current_schema() AND tb.tablename = lower(trim(coalesce(get_table.tablename, '')));
-    IF t IS NULL THEN
-        OPEN c FOR SELECT NULL::varchar AS "TableName" WHERE false;
-    ELSE
-        OPEN c FOR EXECUTE format('SELECT * FROM %I ORDER BY 1', t);
-    END IF;
-    RETURN NEXT c;
+    RETURN QUERY SELECT * FROM get_modify(get_table.tablename);
 END $$
 GO
 -- Every call records one history row (Type and the six codes as sent) and returns it.
