@@ -7,13 +7,15 @@ STATE=/tmp/lotus-printer.started
 case "${1:-}" in
   start)
     command -v cupsd >/dev/null || { echo "cupsd not found (apt-get install cups cups-pdf)" >&2; exit 1; }
-    if ! lpstat -r >/dev/null 2>&1; then
+    # lpstat -r answers 0 either way; its words tell whether the scheduler runs
+    up() { lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; }
+    if ! up; then
       cupsd || exit 1
       touch "$STATE"
-      for _ in $(seq 1 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+      for _ in $(seq 1 50); do up && break; sleep 0.2; done
     fi
     if ! lpstat -p PDF >/dev/null 2>&1; then
-      lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null || exit 1
+      lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E || exit 1
       lpadmin -d PDF
     fi
     echo "Printer PDF ready (CUPS)" ;;
