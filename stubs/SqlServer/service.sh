@@ -25,7 +25,7 @@ as_postgres() { if [ "$(id -u)" = 0 ]; then su postgres -s /bin/sh -c "$1"; else
 
 start_postgresql() {
   if ! pg_lsclusters -h 2>/dev/null | awk -v v=$PGVER -v c=$PGCLUSTER '$1==v && $2==c {f=1} END {exit !f}'; then
-    pg_createcluster -p "$PGPORT" $PGVER $PGCLUSTER >/dev/null || { echo "pg_createcluster failed" >&2; return 1; }
+    LC_ALL=C.UTF-8 pg_createcluster -p "$PGPORT" $PGVER $PGCLUSTER >/dev/null || { echo "pg_createcluster failed" >&2; return 1; }
   fi
   if ! pg_lsclusters -h | awk -v v=$PGVER -v c=$PGCLUSTER '$1==v && $2==c && $4=="online" {f=1} END {exit !f}'; then
     pg_ctlcluster $PGVER $PGCLUSTER start || { echo "PostgreSQL $PGVER/$PGCLUSTER did not start" >&2; return 1; }
