@@ -27,7 +27,7 @@ namespace LotusBilling.Tests
             return Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\" + name;
         }
 
-        public static void RunMain()
+        internal static void RunMain()
         {
             typeof(LotusBillingLogin.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
