@@ -8,7 +8,7 @@ case "${1:-}" in
   start)
     command -v cupsd >/dev/null || { echo "cupsd not found (apt-get install cups cups-pdf)" >&2; exit 1; }
     # lpstat -r answers 0 either way; its words tell whether the scheduler runs
-    up() { lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; }
+    up() { LC_ALL=C lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; }
     if ! up; then
       cupsd || exit 1
       touch "$STATE"
