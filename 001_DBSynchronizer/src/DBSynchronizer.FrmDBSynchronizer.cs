@@ -70,7 +70,8 @@ namespace DBSynchronizer
             picCompanyDB.Visible = true;
             radCreate.ReadOnly = false;
             // The button caption, with its & mnemonic, holds the form's state. Proceed runs the
-            // checks and scripts, and Exit closes the application. A caption change must keep
+            // checks and scripts, and Exit closes the dialog with Abort: the main window then
+            // closes the application, and at start the start goes on. A caption change must keep
             // these string comparisons in step.
             if (btnProceed.Text == "&Proceed")
             {
@@ -84,7 +85,9 @@ namespace DBSynchronizer
             {
                 if (btnProceed.Text == "E&xit")
                 {
-                    Application.Exit();
+                    // Not Application.Exit: under Mono it disposes the open forms without
+                    // FormClosed and ends only this dialog's loop, so the program never ends.
+                    DialogResult = DialogResult.Abort;
                 }
                 else
                 {

@@ -77,6 +77,42 @@ namespace LotusBilling.Tests
             Assert.Equal(new[] { "FrmSalesAnalysisReport", "FrmCashAnalysisReport", "FrmCollectionSalesAnalysisReport", "FrmDailyAttendanceReport", "FrmAddLeaveCategory", "InputBox", "FrmDBSynchronizer" }, opened);
         }
 
+        /// <summary>
+        /// As Program.Main joins them: Exit in the synchroniser shown at start lets the login
+        /// follow; the main window's entry opens a new synchroniser, whose Exit ends the program
+        /// with the logout recorded.
+        /// </summary>
+        [Fact]
+        public void SynchronizerExitEndsTheProgramOnlyFromTheMainWindow()
+        {
+            HashSet<Form> synchronizers = new HashSet<Form>();
+            bool ended = false;
+            int last = Convert.ToInt32(Query("select coalesce(max(id), 0) from logindetails").Rows[0][0]);
+            Ui.Run(() =>
+            {
+                DBSynchronizer.FrmDBSynchronizer.Default.ShowDialog();
+                Application.Run(new FrmLogin());
+                ended = true;
+            }, form =>
+            {
+                if (Ui.MessageText(form) != null) return "OK";
+                if (form is FrmLogin) { Type(form, "txtUserName", "admin"); Type(form, "txtPassword", "admin"); return "Login"; }
+                if (form is FrmMainWindow) return "DB Synchronizer";
+                if (form is DBSynchronizer.FrmDBSynchronizer && synchronizers.Add(form))
+                {
+                    // Proceed, then the same button as Exit (hidden tabs hold other Exit buttons).
+                    Button proceed = Ui.Field<Button>(form, "btnProceed");
+                    form.BeginInvoke(new Action(() => { proceed.PerformClick(); proceed.PerformClick(); }));
+                }
+                return null;
+            });
+            Assert.True(ended);
+            Assert.Equal(2, synchronizers.Count);
+            DataTable login = Query("select active, logouttime from logindetails where loginname = 'admin' and id > " + last);
+            Assert.Equal("N", Convert.ToString(login.Rows[0]["active"]));
+            Assert.NotEqual("", Convert.ToString(login.Rows[0]["logouttime"]));
+        }
+
         [Fact]
         public void LeaveCategoriesAreAddedSavedAndUpdated()
         {

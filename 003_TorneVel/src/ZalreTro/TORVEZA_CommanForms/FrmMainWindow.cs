@@ -38,7 +38,7 @@ namespace ZalreTro.TORVEZA_CommanForms
             AddButton("Attendance Report", ZalreTro.Properties.Resources.MainAttandance, delegate { TorneVel.FrmDailyAttendanceReport.Default.Show(); });
             AddButton("Leave Category", ZalreTro.Properties.Resources.MainLeavePolicy, delegate { ZalreTro.HRAndPayroll.FrmAddLeaveCategory.Default.Show(); });
             AddButton("Bill Printing", ZalreTro.Properties.Resources.MainPrinterSettings, btnBillPrint_Click);
-            AddButton("DB Synchronizer", ZalreTro.Properties.Resources.MainBackup, delegate { DBSynchronizer.FrmDBSynchronizer.Default.ShowDialog(); });
+            AddButton("DB Synchronizer", ZalreTro.Properties.Resources.MainBackup, delegate { if (DBSynchronizer.FrmDBSynchronizer.Default.ShowDialog() == DialogResult.Abort) Close(); });
         }
 
         public static FrmMainWindow Default
