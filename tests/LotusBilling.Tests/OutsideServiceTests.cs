@@ -70,27 +70,32 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void MigrationDecryptsEveryPassword()
+        public void MigrationStoresEveryPasswordReencrypted()
         {
             Func<string, string> aesEncrypt = text => (string)typeof(AEStoTORVEZAEncrypt).GetMethod("AESEncrypt", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { text });
             string tag = Tag();
             Sql("INSERT INTO UserSetting (ENTID, EMPID, USERNAME, LOGGINNAME, PASSWORD) VALUES (@p1, @p1, @p2, @p2, @p3)", "M" + tag, "mig" + tag, "user-secret");
             Sql("INSERT INTO LocationMaster (LocationCode, LocationName, PASSWORD) VALUES (@p1, @p2, @p3)", "L" + tag, "Branch " + tag, "location-secret");
             Sql("INSERT INTO COMPANYMASTER (companycode, companyname, PASSWORD) VALUES (@p1, @p2, @p3)", "C" + tag, "Company " + tag, "company-secret");
-            // The migration turns every stored password back to plain text: before it runs, each
-            // one is held encrypted. Each entry: table, key column, key, plain password.
-            List<string[]> plain = new List<string[]>();
+            // Before the migration every stored password is AES-encrypted. Each entry: table, key
+            // column, key, stored value to restore afterwards.
+            List<string[]> rows = new List<string[]>();
             foreach (string[] t in new[] { new[] { "UserSetting", "ENTID" }, new[] { "LocationMaster", "LocationCode" }, new[] { "COMPANYMASTER", "companycode" } })
                 foreach (DataRow row in Sql("SELECT " + t[1] + ", PASSWORD FROM " + t[0] + " WHERE PASSWORD IS NOT NULL").Rows)
                 {
-                    plain.Add(new[] { t[0], t[1], Convert.ToString(row[0]), Convert.ToString(row[1]) });
-                    Sql("UPDATE " + t[0] + " SET PASSWORD = @p1 WHERE " + t[1] + " = @p2", aesEncrypt(Convert.ToString(row[1])), Convert.ToString(row[0]));
+                    rows.Add(new[] { t[0], t[1], Convert.ToString(row[0]), Convert.ToString(row[1]) });
+                    Sql("UPDATE " + t[0] + " SET PASSWORD = @p1 WHERE " + t[1] + " = @p2", aesEncrypt("pw " + row[0]), Convert.ToString(row[0]));
                 }
 
             AEStoTORVEZAEncrypt.Convertion();
 
-            foreach (string[] p in plain)
-                Assert.Equal(p[3], Convert.ToString(Sql("SELECT PASSWORD FROM " + p[0] + " WHERE " + p[1] + " = @p1", p[2]).Rows[0][0]));
+            foreach (string[] p in rows)
+            {
+                string stored = Convert.ToString(Sql("SELECT PASSWORD FROM " + p[0] + " WHERE " + p[1] + " = @p1", p[2]).Rows[0][0]);
+                Assert.NotEqual("pw " + p[2], stored);
+                Assert.Equal("pw " + p[2], NORRIVIO.Common.ConvertEncrypt.ConvertDecryptString(stored));
+                Sql("UPDATE " + p[0] + " SET PASSWORD = @p1 WHERE " + p[1] + " = @p2", p[3], p[2]);
+            }
             Sql("DELETE FROM UserSetting WHERE ENTID = @p1", "M" + tag);
             Sql("DELETE FROM LocationMaster WHERE LocationCode = @p1", "L" + tag);
             Sql("DELETE FROM COMPANYMASTER WHERE companycode = @p1", "C" + tag);

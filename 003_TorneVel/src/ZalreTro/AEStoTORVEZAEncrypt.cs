@@ -77,7 +77,7 @@ namespace ZalreTro
                                                 string LOGGINNAME = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["LOGGINNAME"]), "");
 
                                                 int Retval = DBTask.ExecuteNonQuery(Data_File.dbConn, System.Data.CommandType.Text, "update UserSetting set [PASSWORD] = @PASSWORD where ENTID= @ENTID and EMPID= @EMPID  and USERNAME = @USERNAME and LOGGINNAME = @LOGGINNAME",
-                                                    new SqlParameter[] { new SqlParameter("@PASSWORD", PDecrypt ?? ""), new SqlParameter("@ENTID", ENTID), new SqlParameter("@EMPID", EMPID), new SqlParameter("@USERNAME", USERNAME), new SqlParameter("@LOGGINNAME", LOGGINNAME) });
+                                                    new SqlParameter[] { new SqlParameter("@PASSWORD", NORRIVIO.Common.ConvertEncrypt.ConvertEncryptString(PDecrypt ?? "")), new SqlParameter("@ENTID", ENTID), new SqlParameter("@EMPID", EMPID), new SqlParameter("@USERNAME", USERNAME), new SqlParameter("@LOGGINNAME", LOGGINNAME) });
 
                                             }
                                             else if (i == 1)
@@ -87,7 +87,7 @@ namespace ZalreTro
                                                 string LocationName = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["LocationName"]), "");
 
                                                 int Retval = DBTask.ExecuteNonQuery(Data_File.dbConn, System.Data.CommandType.Text, "update LocationMaster set [PASSWORD] = @PASSWORD where LocationCode = @LocationCode and LocationName = @LocationName",
-                                                    new SqlParameter[] { new SqlParameter("@PASSWORD", PDecrypt ?? ""), new SqlParameter("@LocationCode", LocationCode), new SqlParameter("@LocationName", LocationName) });
+                                                    new SqlParameter[] { new SqlParameter("@PASSWORD", NORRIVIO.Common.ConvertEncrypt.ConvertEncryptString(PDecrypt ?? "")), new SqlParameter("@LocationCode", LocationCode), new SqlParameter("@LocationName", LocationName) });
 
                                             }
                                             else if (i == 2)
@@ -97,7 +97,7 @@ namespace ZalreTro
                                                 string companyname = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["companyname"]), "");
 
                                                 int Retval = DBTask.ExecuteNonQuery(Data_File.dbConn, System.Data.CommandType.Text, "update COMPANYMASTER set [PASSWORD] = @PASSWORD where companycode = @companycode and companyname = @companyname",
-                                                    new SqlParameter[] { new SqlParameter("@PASSWORD", PDecrypt ?? ""), new SqlParameter("@companycode", companycode), new SqlParameter("@companyname", companyname) });
+                                                    new SqlParameter[] { new SqlParameter("@PASSWORD", NORRIVIO.Common.ConvertEncrypt.ConvertEncryptString(PDecrypt ?? "")), new SqlParameter("@companycode", companycode), new SqlParameter("@companyname", companyname) });
 
                                             }
                                         }

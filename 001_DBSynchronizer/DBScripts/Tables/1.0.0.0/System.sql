@@ -28,7 +28,7 @@ CREATE TABLE IF NOT EXISTS dbversion (
     updatedon   timestamp NOT NULL DEFAULT now()
 )
 GO
--- Users who log in. PASSWORD is compared as plain text by the login form.
+-- Users who log in. PASSWORD is stored encrypted (NORRIVIO.Common.ConvertEncrypt); the seeded one is admin.
 CREATE TABLE IF NOT EXISTS usersetting (
     entid       varchar(50) PRIMARY KEY,
     empid       varchar(50) NOT NULL DEFAULT '',
@@ -39,7 +39,7 @@ CREATE TABLE IF NOT EXISTS usersetting (
 )
 GO
 INSERT INTO usersetting (entid, empid, username, logginname, password, loccode)
-VALUES ('1', '1', 'Administrator', 'admin', 'admin', '1')
+VALUES ('1', '1', 'Administrator', 'admin', 'boVnbQIAtFKtDhBEmXOaqxo5OMSNeJ99AUHWi0Us9Jc=', '1')
 ON CONFLICT DO NOTHING
 GO
 CREATE TABLE IF NOT EXISTS logindetails (

@@ -6,13 +6,14 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using LBA.DataObjects;
 using MilaNo;
+using NORRIVIO.Common;
 using SmartAccess;
 using Utility;
 
 namespace ZalreTro.TORVEZA_CommanForms
 {
     /// <summary>
-    /// Checks the user name and password against UserSetting, sets the session values, records
+    /// Checks the user name and password against UserSetting (stored encrypted), sets the session values, records
     /// the login and opens the main window. Closing the main window records the logout and ends
     /// the program.
     /// </summary>
@@ -75,16 +76,18 @@ namespace ZalreTro.TORVEZA_CommanForms
                     return;
                 }
                 DataSet ds = DBTask.ExecuteDataset(Data_File.dbConn, CommandType.Text,
-                    "select EMPID, LOGGINNAME, LOCCODE from UserSetting where LOGGINNAME = @LOGGINNAME and [PASSWORD] = @PASSWORD",
-                    new SqlParameter("@LOGGINNAME", txtUserName.Text.Trim()), new SqlParameter("@PASSWORD", txtPassword.Text));
-                if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+                    "select EMPID, LOGGINNAME, LOCCODE, [PASSWORD] from UserSetting where LOGGINNAME = @LOGGINNAME",
+                    new SqlParameter("@LOGGINNAME", txtUserName.Text.Trim()));
+                DataRow row = null;
+                foreach (DataRow user in ds.Tables[0].Rows)
+                    if (ConvertEncrypt.ConvertDecryptString(Convert.ToString(user["PASSWORD"])) == txtPassword.Text) row = user;
+                if (row == null)
                 {
                     MessageBox.Show("Invalid User Name or Password.", "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txtPassword.Text = "";
                     txtPassword.Focus();
                     return;
                 }
-                DataRow row = ds.Tables[0].Rows[0];
                 Data_File.S_LOGNAME = CommonMethod.isnull(Convert.ToString(row["LOGGINNAME"]), "");
                 Data_File.S_EMPID = CommonMethod.isnull(Convert.ToString(row["EMPID"]), "");
                 Data_File.S_LOCCODE = CommonMethod.isnull(Convert.ToString(row["LOCCODE"]), "1");
