@@ -101,18 +101,30 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void AVersionMismatchAsksAndNoOpensTheSynchronizer()
+        public void AVersionMismatchAsksAndNoOpensTheSynchronizerAndEndsTheStart()
         {
-            bool synchronizerShown = false, result = true;
-            Ui.Run(() => result = LotusBillingLogin.TORVEZAModuleDependForm.Version_Check("9.9.9.9"), form =>
+            File.Delete(HidePath(TestHideFile));
+            string version = TORVEZA.Common.Global.Global_Version;
+            bool synchronizerShown = false, loginShown = false;
+            TORVEZA.Common.Global.Global_Version = "9.9.9.9";
+            try
             {
-                if (form is DBSynchronizer.FrmDBSynchronizer) { synchronizerShown = true; return "close"; }
-                string text = Ui.MessageText(form);
-                if (text == null) return null;
-                return text.StartsWith("DB & EXE Version was Mismatched [ DB Version = 1.0.0.0 EXE Version =  ") ? "No" : "OK";
-            });
-            Assert.False(result);
+                Ui.Run(RunMain, form =>
+                {
+                    if (form.Text.EndsWith(" - Licence")) return "Trial";
+                    if (form is DBSynchronizer.FrmDBSynchronizer) { synchronizerShown = true; return "close"; }
+                    if (form is ZalreTro.TORVEZA_CommanForms.FrmLogin) { loginShown = true; return "close"; }
+                    string text = Ui.MessageText(form);
+                    if (text == null) return null;
+                    return text.StartsWith("DB & EXE Version was Mismatched [ DB Version = 1.0.0.0 EXE Version =  9.9.9.9 ]") ? "No" : "OK";
+                });
+            }
+            finally
+            {
+                TORVEZA.Common.Global.Global_Version = version;
+            }
             Assert.True(synchronizerShown);
+            Assert.False(loginShown);
         }
 
         [Fact]

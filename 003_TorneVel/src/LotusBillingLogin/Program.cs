@@ -24,12 +24,13 @@ namespace LotusBillingLogin
                     DBSynchronizer.FrmDBSynchronizer.Default.ShowDialog();
                 }
                 // Startup ends here without showing the login screen and without logging anything,
-                // since a false result is a plain return rather than an exception.
+                // since a false result is a plain return rather than an exception. So does a
+                // version mismatch that the user chose not to go on with.
                 if (MilaNo.CommonMethod.isValidDate() == false) return;
                 if (MilaNo.CommonMethod.isServerAndClientDateSame() == false) return;
                 TORVEZA.Common.Global.GetLicenceInfo(false, "");
                 TORVEZAModuleDependForm.LicenseCheck();
-                TORVEZAModuleDependForm.Version_Check(TORVEZA.Common.Global.Global_Version);
+                if (TORVEZAModuleDependForm.Version_Check(TORVEZA.Common.Global.Global_Version) == false) return;
                 Application.Run(new ZalreTro.TORVEZA_CommanForms.FrmLogin());
             }
             catch (Exception Ex)
