@@ -107,6 +107,10 @@ namespace LotusBilling.Tests
                 Ui.Click(frm, "Proceed");
                 Assert.Equal(" Invoice Report : Period : 10 March 2031 To 12 March 2031", frm.Text);
                 string[] pivot = Pivot(frm, "pivGridConSalesReport");
+                // With no from-date the period starts at the default one.
+                Ui.Field<DateEdit>(frm, "dEFromDateSR").Text = "";
+                Ui.Click(frm, "Proceed");
+                Assert.Equal(" Invoice Report : Period : 19 September 1990 To 12 March 2031", frm.Text);
                 Assert.Equal(new[]
                 {
                     ",,,,,,Client Name,,,,,,,,",
@@ -192,6 +196,9 @@ namespace LotusBilling.Tests
                     "2031-03 Total,,,,",
                     "Grand Total,,,,"
                 }, Pivot(frm, "pivGridConStockMovementReport"));
+                Ui.Field<DateEdit>(frm, "dEFromDateSMR").Text = "";
+                Ui.Click(frm, "Proceed");
+                Assert.Equal("Daily Attendance Report : Period : 19 September 1990 To 11 March 2031", frm.Text);
             }));
         }
 
@@ -245,27 +252,39 @@ namespace LotusBilling.Tests
                 Assert.Equal(shown, Texts(Path.Combine(Dir, "export." + ext)));
         }
 
+        /// <summary>Saves the layout of a report that has none stored yet, on a machine where no
+        /// report has written its layout file, and checks the file reached the ReportLayout row.</summary>
+        static void SaveFirstLayout<T>(string button, string report, Action<T> change) where T : Form
+        {
+            DBTask.ExecuteNonQuery(Data_File.dbConn, CommandType.Text, "UPDATE ReportLayout SET Layout='' WHERE ReportName=@Name", new SqlParameter("@Name", report));
+            File.Delete(Path.Combine(Application.StartupPath, "ImportReport.xml"));
+            file = Path.Combine(Dir, report + ".xml");
+            File.Delete(file);
+            Assert.Empty(Open<T>(button, frm => { change(frm); Ui.Click(frm, "Save Layout"); }));
+            Assert.Equal(File.ReadAllText(file), new Data_File().GetDataByCommandText("SELECT Layout FROM ReportLayout WHERE ReportName='" + report + "'").Rows[0][0]);
+        }
+
         [Fact]
         public void J10SavedLayoutIsRestoredOnOpeningAndLoadedFromFile()
         {
-            const string Row = "SELECT Layout FROM ReportLayout WHERE ReportName='CompanyAccountReport'";
-            object saved = new Data_File().GetDataByCommandText(Row).Rows[0][0];
-            file = Path.Combine(Dir, "cash.xml");
-            File.Delete(file);
-            // A fresh machine: no layout file written yet by opening a report.
-            File.Delete(Path.Combine(Application.StartupPath, "ImportReport.xml"));
+            DataTable saved = new Data_File().GetDataByCommandText("SELECT ReportName, Layout FROM ReportLayout");
             try
             {
-                Assert.Empty(Open<FrmCashAnalysisReport>("Cash Report", frm =>
+                SaveFirstLayout<FrmSalesAnalysisReport>("Invoice Report", "InvoiceReport", frm => { });
+                SaveFirstLayout<FrmDailyAttendanceReport>("Attendance Report", "DailyAttendanceReport", frm => { });
+                SaveFirstLayout<FrmCollectionSalesAnalysisReport>("Collection Report", "InvoiceCollectionReport", frm => { });
+                // A caption with a doubled quote comes back as it was saved.
+                SaveFirstLayout<FrmCashAnalysisReport>("Cash Report", "CompanyAccountReport", frm =>
                 {
-                    Ui.Field<PivotGridControl>(frm, "pivGridConStockReport").Fields["AccountType"].Area = PivotArea.ColumnArea;
-                    Ui.Click(frm, "Save Layout");
-                }));
-                Assert.Equal(File.ReadAllText(file), new Data_File().GetDataByCommandText(Row).Rows[0][0]);
+                    PivotGridField account = Ui.Field<PivotGridControl>(frm, "pivGridConStockReport").Fields["AccountType"];
+                    account.Area = PivotArea.ColumnArea;
+                    account.Caption = "Account''s Type";
+                });
                 Assert.Empty(Open<FrmCashAnalysisReport>("Cash Report", frm =>
                 {
                     PivotGridField field = Ui.Field<PivotGridControl>(frm, "pivGridConStockReport").Fields["AccountType"];
                     Assert.Equal(PivotArea.ColumnArea, field.Area);
+                    Assert.Equal("Account''s Type", field.Caption);
                     field.Area = PivotArea.RowArea;
                     Ui.Click(frm, "Load Layout");
                     Assert.Equal(PivotArea.ColumnArea, field.Area);
@@ -273,14 +292,14 @@ namespace LotusBilling.Tests
             }
             finally
             {
-                DBTask.ExecuteNonQuery(Data_File.dbConn, CommandType.Text, "UPDATE ReportLayout SET Layout=@Layout WHERE ReportName='CompanyAccountReport'", new SqlParameter("@Layout", saved));
+                foreach (DataRow row in saved.Rows)
+                    DBTask.ExecuteNonQuery(Data_File.dbConn, CommandType.Text, "UPDATE ReportLayout SET Layout=@Layout WHERE ReportName=@Name", new SqlParameter("@Layout", row["Layout"]), new SqlParameter("@Name", row["ReportName"]));
             }
         }
 
         [Fact]
         public void J10DataFileSavesTheLayoutAndLoadsItsData()
         {
-            string withData = Path.Combine(Dir, "with-data.dat");
             file = Path.Combine(Dir, "layout.dat");
             File.Delete(file);
             Assert.Empty(Open<FrmDailyAttendanceReport>("Attendance Report", frm =>
@@ -290,13 +309,9 @@ namespace LotusBilling.Tests
                 Ui.Field<DateEdit>(frm, "dEToDateSMR").Text = "11/03/2031";
                 Ui.Click(frm, "Proceed");
                 string[] shown = Pivot(frm, "pivGridConStockMovementReport");
-                // The form clears the grid before it saves a .dat file (the file holds the layout
-                // and no rows), so a file with rows is written from the grid itself.
-                grid.SavePivotGridToFile(withData);
                 Ui.Click(frm, "Save Layout");
-                Assert.Null(grid.DataSource);
-                Assert.Equal(0, new PivotFileDataSource(file).Count);
-                file = withData;
+                Assert.Equal(3, new PivotFileDataSource(file).Count);
+                grid.DataSource = null;
                 Ui.Click(frm, "Load Layout");
                 Assert.Equal(shown, Pivot(frm, "pivGridConStockMovementReport"));
             }));

@@ -182,8 +182,8 @@ namespace TorneVel
                         }
                         // The server formats the chosen date as "day month-name year", and that
                         // string becomes the end of the window caption.
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(dtFrom).ToString("yyyy-MM-dd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
-                        Text += " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
+                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(dtFrom).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
                     }
                     if (dEToDateSTR.Text.Contains('/')) {
                         DateTime dtFrom = DateTime.ParseExact(@isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
@@ -193,7 +193,7 @@ namespace TorneVel
                             Text = "";
                             Text = Convert.ToString(dt1.Rows[0][1]);
                         }
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(dtFrom).ToString("yyyy-MM-dd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(dtFrom).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
                         Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
                     }
                     if (splashScreenManager1.IsSplashFormVisible)
@@ -209,9 +209,8 @@ namespace TorneVel
             catch (Exception ex) {
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
-                // Failures are only written to the error log, so the user sees the wait form close
-                // and nothing else.
                 Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "btnProceedSTR_Click", ex.Message);
+                MessageBox.Show(ex.Message, "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -285,16 +284,11 @@ namespace TorneVel
                     string reportname = "CompanyAccountReport";
                     string contents = "";
                     string path = Application.StartupPath + @"\ImportReport.xml";
-                    // The file at this path is read before anything is saved. If it is missing,
-                    // the exception aborts the whole save, and no layout file or database row is
-                    // written.
-                    contents = System.IO.File.ReadAllText(path);
+                    // The file at this path is missing until a stored layout has been opened.
+                    contents = System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : "";
 
                     if (saveFileDialog1.FileName.Contains(".dat"))
                     {
-                        // Clearing the data source leaves the grid empty after a save until
-                        // Proceed is pressed again.
-                        this.pivGridConStockReport.DataSource = null;
                         this.pivGridConStockReport.SavePivotGridToFile(saveFileDialog1.FileName);
                     }
                     if (saveFileDialog1.FileName.Contains(".xml"))
@@ -305,8 +299,7 @@ namespace TorneVel
                         string contents1 = "";
                         contents1 = System.IO.File.ReadAllText(path1);
                         // Doubling the single quotes lets the layout XML sit inside the N'...'
-                        // string literal. The load handler turns "''" back into "'" before
-                        // restoring.
+                        // string literal; the server stores them single again.
                         contents1 = contents1.Replace("'", "''");
 
                         // Only an existing ReportLayout row for this report name is updated. If
@@ -379,7 +372,6 @@ namespace TorneVel
                     // An empty stored layout leaves the designer layout in place.
                     if (layout != "")
                     {
-                        layout = layout.Replace("''", "'");
                         // The layout is restored through a file rather than a stream, so the text
                         // from the database is written to disk first, replacing any previous
                         // content.

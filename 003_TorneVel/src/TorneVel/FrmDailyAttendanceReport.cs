@@ -112,15 +112,15 @@ namespace TorneVel
                 {
                     pivGridConStockMovementReport.DataSource = null;
                     DataTable dt = null;
-                    // The branch is picked by the separator in the From text. "-" is parsed as
-                    // dd-MM-yyyy and "/" as dd/MM/yyyy. Text with neither loads nothing, but the
-                    // wait form still closes below.
-                    if (dEFromDateSMR.Text.Contains('-'))
+                    // The branch is picked by the separator in the From text, or in the To text
+                    // when From is empty. "-" is parsed as dd-MM-yyyy and "/" as dd/MM/yyyy. Text
+                    // with neither loads nothing, but the wait form still closes below.
+                    if (isnull(dEFromDateSMR.Text, dEToDateSMR.Text).Contains('-'))
                     {
 
                         // ParseExact throws on text that does not match the pattern exactly. The
                         // catch below then logs the error and closes the wait form.
-                        DateTime fDate = DateTime.ParseExact(isnull(dEFromDateSMR.Text, "19/09/1990"), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        DateTime fDate = DateTime.ParseExact(isnull(dEFromDateSMR.Text, "19-09-1990"), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                         DateTime tDate = DateTime.ParseExact(isnull(dEToDateSMR.Text, DateTime.Today.Date.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture)), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                         dt = df.DailyAttendanceReport(fDate, tDate);
                         pivGridConStockMovementReport.DataSource = dt;
@@ -130,11 +130,11 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
                         //time analysis
-                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fDate).ToString("yyyy-MM-dd") + "' declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(tDate).ToString("yyyy-MM-dd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
+                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fDate).ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(tDate).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
                         this.Text = " Daily Attendance Report : Period : " + (Convert.ToString(da.Rows[0][0])) + " To " + (Convert.ToString(da.Rows[0][1]));
                         //time analysis
                     }
-                    if (dEFromDateSMR.Text.Contains('/'))
+                    if (isnull(dEFromDateSMR.Text, dEToDateSMR.Text).Contains('/'))
                     {
                         DateTime fDate = DateTime.ParseExact(isnull(dEFromDateSMR.Text, "19/09/1990"), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         DateTime tDate = DateTime.ParseExact(isnull(dEToDateSMR.Text, DateTime.Today.Date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)), "dd/MM/yyyy", CultureInfo.InvariantCulture);
@@ -146,7 +146,7 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
                         //time analysis
-                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fDate).ToString("yyyy-MM-dd") + "' declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(tDate).ToString("yyyy-MM-dd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
+                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fDate).ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(tDate).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
                         this.Text = "Daily Attendance Report : Period : " + (Convert.ToString(da.Rows[0][0])) + " To " + (Convert.ToString(da.Rows[0][1]));
                         //time analysis
 
@@ -169,11 +169,11 @@ namespace TorneVel
             }
             catch (Exception ex)
             {
-                // Errors are logged, not shown. The wait form is closed here so it cannot stay on
-                // screen after a failure.
+                // The wait form is closed here so it cannot stay on screen after a failure.
                 Utility.ErrorLog.WriteToFile(Data_File.errorFile, "btnProceedSTR_Click", ex.Message);
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
+                MessageBox.Show(ex.Message, "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -251,15 +251,11 @@ namespace TorneVel
                     string ReportName = "DailyAttendanceReport";
                     string s = "";
                     string filePath1 = Application.StartupPath + "\\ImportReport.xml";
-                    // ImportReport.xml must exist in the startup folder. If it is missing,
-                    // ReadAllText throws and the whole save stops in the catch before any layout
-                    // is written.
-                    s = File.ReadAllText(filePath1);
+                    // ImportReport.xml is missing until a stored layout has been opened.
+                    s = File.Exists(filePath1) ? File.ReadAllText(filePath1) : "";
                     if (file.FileName.Contains(".dat"))
                     {
-                        // The data source is cleared before saving, so the file holds no report
-                        // rows. The grid stays empty afterwards until Proceed is pressed again.
-                        pivGridConStockMovementReport.DataSource = null;
+                        // The file holds the report rows as well as the layout.
                         pivGridConStockMovementReport.SavePivotGridToFile(file.FileName);
                     }
                     if (file.FileName.Contains(".xml"))
@@ -270,8 +266,8 @@ namespace TorneVel
                         String filePath = file.FileName;
                         string data = "";
                         data = File.ReadAllText(filePath);
-                        // Single quotes are doubled so the XML fits inside the N'...' literal. The
-                        // form's Load handler turns "''" back into "'" when it reads the row.
+                        // Single quotes are doubled so the XML fits inside the N'...' literal; the
+                        // server stores them single again.
                         data = data.Replace("'", "''");
                         // This only updates an existing ReportLayout row named
                         // DailyAttendanceReport. If no such row exists, nothing is stored.
@@ -344,10 +340,8 @@ namespace TorneVel
                     // A missing row or empty Layout text leaves the designer layout in place.
                     if (LayoutFile != "")
                     {
-                        // Reverses the quote doubling done when the layout was saved. The stored
-                        // text is then written to ImportReport.xml, because the restore reads from
-                        // a file path.
-                        LayoutFile = LayoutFile.Replace("''", "'");
+                        // The stored text is written to ImportReport.xml, because the restore
+                        // reads from a file path.
                         File.WriteAllText(filePath, LayoutFile);
                         pivGridConStockMovementReport.RestoreLayoutFromXml(filePath);
                     }

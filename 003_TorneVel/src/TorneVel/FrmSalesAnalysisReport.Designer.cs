@@ -219,7 +219,7 @@ namespace TorneVel
             this.PIVSDueDate.CellFormat.FormatString = "dd/MM/yyyy";
             this.PIVSDueDate.CellFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.PIVSDueDate.ValueFormat.FormatString = "dd/MM/yyyy";
-            this.PIVSDueDate.ValueFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.PIVSDueDate.ValueFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             // 
             // PIVSItem
             // 

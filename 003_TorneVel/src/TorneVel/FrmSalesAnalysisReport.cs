@@ -199,19 +199,18 @@ namespace TorneVel
 
                 splashScreenManager1.SetWaitFormCaption("Loading Data...");
 
-                // Only the from-date text picks the parse path: with "-" it is read as dd-MM-yyyy,
-                // with "/" as dd/MM/yyyy. If the from-date is blank but the to-date is set,
-                // neither branch runs, so the grid is left cleared with no message.
+                // The from-date text, or the to-date text when the from-date is blank, picks the
+                // parse path: with "-" it is read as dd-MM-yyyy, with "/" as dd/MM/yyyy.
                 if (dEFromDateSR.Text != "" || dEToDateSR.Text != "")
                 {
                     pivGridConSalesReport.DataSource = null;
                     DataTable dt = null;
-                    if (dEFromDateSR.Text.Contains('-'))
+                    if (isnull(dEFromDateSR.Text, dEToDateSR.Text).Contains('-'))
                     {
                         // isnull treats a blank or all-space field as missing, so an empty to-date
                         // falls back to today's date in the same pattern used for parsing. The
-                        // from-date fallback is passed to a dd-MM-yyyy parse here.
-                        DateTime fromDate = DateTime.ParseExact(isnull(dEFromDateSR.Text, "19/09/1990"), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        // from-date falls back to 19-09-1990.
+                        DateTime fromDate = DateTime.ParseExact(isnull(dEFromDateSR.Text, "19-09-1990"), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
                         DateTime toDate = DateTime.ParseExact(isnull(dEToDateSR.Text, DateTime.Today.Date.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture)), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
@@ -228,10 +227,10 @@ namespace TorneVel
                         }
 
                         // The server formats both dates as day, month name and year, so 2024-03-05
-                        // becomes "5 March 2024". Each date is first written as yyyy-MM-dd, which
-                        // the server reads the same way whatever the UI culture is.
-                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyy-MM-dd") + "' " +
-                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyy-MM-dd") + "' " +
+                        // becomes "5 March 2024". Each date is first written as yyyyMMdd, which
+                        // the server reads the same way whatever the UI culture or login language is.
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd") + "' " +
+                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyyMMdd") + "' " +
                         "select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
 
                         // This assignment replaces the title set from dt1 above, so the period
@@ -239,11 +238,11 @@ namespace TorneVel
                         this.Text = "Invoice Report : Period : " + Convert.ToString(periodDate.Rows[0][0]) + " To " + Convert.ToString(periodDate.Rows[0][1]);
                     }
 
-                    if (dEFromDateSR.Text.Contains('/'))
+                    if (isnull(dEFromDateSR.Text, dEToDateSR.Text).Contains('/'))
                     {
                         // Same steps as the dash branch, for dates typed with slashes, which is
-                        // what the dd/MM/yyyy edit mask gives. If the from-date has no separator
-                        // at all, neither branch runs and the grid stays cleared.
+                        // what the dd/MM/yyyy edit mask gives. If the date has no separator at
+                        // all, neither branch runs and the grid stays cleared.
                         DateTime fromDate = DateTime.ParseExact(isnull(dEFromDateSR.Text, "19/09/1990"), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         DateTime toDate = DateTime.ParseExact(isnull(dEToDateSR.Text, DateTime.Today.Date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         dt = df.GetSalesReport(fromDate, toDate);
@@ -254,8 +253,8 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
 
-                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyy-MM-dd") + "' " +
-                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyy-MM-dd") + "' " +
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd") + "' " +
+                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyyMMdd") + "' " +
                         "select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
 
                         // This title starts with a space, so it differs slightly from the title
@@ -282,6 +281,7 @@ namespace TorneVel
                 Utility.ErrorLog.WriteToFile(Data_File.errorFile, "btnProceedSR_Click", ex.Message);
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
+                MessageBox.Show(ex.Message, "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -367,17 +367,15 @@ namespace TorneVel
                     string reportName = "InvoiceReport";
                     string fileName = "";
                     // This is the same temporary path that FrmSalesAnalysisReport_Load writes the
-                    // stored layout to. It is read here before any save branch runs, so if the
-                    // file is missing the read throws and nothing is saved.
+                    // stored layout to. It is missing until a stored layout has been opened.
                     string input = System.Windows.Forms.Application.StartupPath + "\\ImportReport.xml";
 
-                    fileName = System.IO.File.ReadAllText(input);
+                    fileName = System.IO.File.Exists(input) ? System.IO.File.ReadAllText(input) : "";
                     // The dialog filter only offers *.xml, so this branch runs only when the user
                     // types a .dat name. Saving a .dat file writes the pivot data as well as the
                     // layout.
                     if (sfd.FileName.Contains(".dat"))
                     {
-                        pivGridConSalesReport.DataSource = null;
                         pivGridConSalesReport.SavePivotGridToFile(sfd.FileName);
                     }
 
@@ -391,7 +389,7 @@ namespace TorneVel
                         string fileNameQuery = "";
                         fileNameQuery = System.IO.File.ReadAllText(file);
                         // Single quotes are doubled so the XML fits inside the N'...' string
-                        // literal. The load code undoes this before writing the file.
+                        // literal; the server stores them single again.
                         fileNameQuery = fileNameQuery.Replace("'", "''");
 
                         // Only an existing InvoiceReport row is updated. If the table has no such
@@ -470,10 +468,8 @@ namespace TorneVel
                     // An empty Layout value means the designer defaults are kept.
                     if (fileName != "")
                     {
-                        // This reverses the quote doubling done when the layout was saved. The
-                        // text is then written to a file because the layout is restored from a
+                        // The text is written to a file because the layout is restored from a
                         // file path.
-                        fileName = fileName.Replace("''", "'");
                         System.IO.File.WriteAllText(input, fileName);
                         pivGridConSalesReport.RestoreLayoutFromXml(input);
                     }

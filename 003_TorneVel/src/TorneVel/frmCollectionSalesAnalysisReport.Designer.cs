@@ -419,12 +419,12 @@ namespace TorneVel
             this.piDueDate.AreaIndex = 7;
             this.piDueDate.Caption = "Due Date";
             this.piDueDate.CellFormat.FormatString = "dd/MM/yyyy";
-            this.piDueDate.CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.piDueDate.CellFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.piDueDate.DisplayFolder = "Invoice";
             this.piDueDate.FieldName = "DueDate";
             this.piDueDate.Name = "piDueDate";
-            this.piDueDate.ValueFormat.FormatString = "dd//MM/yyyy";
-            this.piDueDate.ValueFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.piDueDate.ValueFormat.FormatString = "dd/MM/yyyy";
+            this.piDueDate.ValueFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.piDueDate.Visible = false;
             // 
             // piCollectionChequeNo

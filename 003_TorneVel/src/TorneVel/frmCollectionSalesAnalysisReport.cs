@@ -127,13 +127,8 @@ namespace TorneVel
                     string Layout = Convert.ToString(dt2.Rows[0]["Layout"]);
                     if (Layout != "")
                     {
-                        // Turns doubled single quotes back into single ones before the XML is
-                        // written out, matching the doubling done when the layout is saved to the
-                        // database.
-                        Layout = Layout.Replace("''", "'");
                         // The layout goes through a fixed file in the startup folder, overwritten
-                        // on every load. Saving later reads this same file, so it must exist
-                        // first.
+                        // on every load. Saving later reads this same file when it exists.
                         File.WriteAllText(path2, Layout);
                         pivGridConCollectionReport.RestoreLayoutFromXml(path2);
                     }
@@ -192,7 +187,7 @@ namespace TorneVel
                         }
                         // SQL Server formats the date as day number, month name and year, which
                         // becomes the title suffix.
-                        System.Data.DataTable dt99 = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(Date).ToString("yyyy-MM-dd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        System.Data.DataTable dt99 = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(Date).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
                         this.Text = this.Text + " Invoice Collection Report : AsOnDate : " + Convert.ToString(dt99.Rows[0][0]);
                     }
                     if (dtPikToCollectionPOS.Text.Contains('/'))
@@ -207,7 +202,7 @@ namespace TorneVel
                             this.Text = "";
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
-                        System.Data.DataTable dt99 = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(Date).ToString("yyyy-MM-dd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        System.Data.DataTable dt99 = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(Date).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
                         this.Text = this.Text + " Invoice Collection Report : AsOnDate : " + Convert.ToString(dt99.Rows[0][0]);
                     }
                     #endregion
@@ -231,6 +226,7 @@ namespace TorneVel
                 ErrorLog.WriteToFile(Data_File.errorFile, "btnProceedCollectionAnalysis_Click", ex.Message);
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
+                MessageBox.Show(ex.Message, "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -309,16 +305,13 @@ namespace TorneVel
                     string FileName = "InvoiceCollectionReport";
                     string Layout = "";
                     string path2 = Application.StartupPath + "\\ImportReport.xml";
-                    // Throws if no layout file has been written on this machine yet. The catch
-                    // then shows the message and re-enables the button.
-                    Layout = File.ReadAllText(path2);
+                    // No layout file is here until a stored layout has been opened on this machine.
+                    Layout = File.Exists(path2) ? File.ReadAllText(path2) : "";
                     // The dialog filter offers only .xml, so this branch runs only when the typed
                     // name contains ".dat".
                     if (saveFile.FileName.Contains(".dat"))
                     {
-                        // The data source is cleared before saving, so only the layout is stored.
-                        // The grid stays empty until Proceed is pressed again.
-                        pivGridConCollectionReport.DataSource = null;
+                        // The file holds the report rows as well as the layout.
                         pivGridConCollectionReport.SavePivotGridToFile(saveFile.FileName);
                     }
                     if (saveFile.FileName.Contains(".xml"))
@@ -331,7 +324,8 @@ namespace TorneVel
                         xmlval = xmlval.Replace("'", "''");
                         // UPDATE changes only an existing row for this report name. If no row
                         // exists, nothing is stored and no error is raised. Quotes were doubled
-                        // above so the XML survives inside the N'' literal.
+                        // above so the XML survives inside the N'' literal; the server stores them
+                        // single again.
                         System.Data.DataTable dt3 = df.GetDataByCommandText("UPDATE ReportLayout SET Layout= N'" + xmlval + "' WHERE ReportName='" + FileName + "'");
                     }
                 }
