@@ -100,6 +100,8 @@ namespace TorneVel.POS
                             // example, a 300-pixel-wide logo saved at 300 dpi prints one inch
                             // wide, which is 100 page units.
                             e.Graphics.DrawImage(newImage, imagepoint);
+                            newImage.Dispose();
+                            File.Delete(strPath);
                         }
                         else
                         {

@@ -124,8 +124,8 @@ namespace ZalreTro.HRAndPayroll
 					{
 						0,
 						Convert.ToString(this.Grid_ItemDetails.GetFocusedRowCellValue(this.Grid_ItemDetails.Columns["ItemName"])),
-						Convert.ToString(this.Grid_ItemDetails.GetFocusedRowCellValue(this.Grid_ItemDetails.Columns["LeaveCount"])),
-						Convert.ToString(this.Grid_ItemDetails.GetFocusedRowCellValue(this.Grid_ItemDetails.Columns["Extinct"]))
+						this.Grid_ItemDetails.GetFocusedRowCellValue(this.Grid_ItemDetails.Columns["LeaveCount"]),
+						this.Grid_ItemDetails.GetFocusedRowCellValue(this.Grid_ItemDetails.Columns["Extinct"])
 					});
 					this.gc_LeaveCategory.DataSource = this.dtLeaveCategoryLoad;
 					this.Grid_ItemDetails.MoveLastVisible();
