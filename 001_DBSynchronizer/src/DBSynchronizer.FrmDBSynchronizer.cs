@@ -75,11 +75,17 @@ namespace DBSynchronizer
             // these string comparisons in step.
             if (btnProceed.Text == "&Proceed")
             {
-                validateControls();
-                radCreate.ReadOnly = true;
-                btnProceed.Text = "E&xit";
-                picCompanyDB.Visible = false;
-                picCompleted.Visible = true;
+                // After a validation message the caption reads Proceed again, so the user fixes
+                // the field and presses it once more.
+                if (validateControls())
+                {
+                    radCreate.ReadOnly = true;
+                    btnProceed.Text = "E&xit";
+                    picCompanyDB.Visible = false;
+                    picCompleted.Visible = true;
+                }
+                else
+                    btnProceed.Text = "&Proceed";
             }
             else
             {
@@ -101,12 +107,13 @@ namespace DBSynchronizer
         /// <summary>
         /// Validate Controls
         /// Create & Update DB
+        /// Returns false when a field check failed, and true once the run was tried.
         /// </summary>
-        private void validateControls()
+        private bool validateControls()
         {
-            // This is set before any check, so after a validation message the button already reads
-            // Exit. Only radCreate_EditValueChanged sets Proceed again.
+            // This is set before any check, so while the run goes on the button reads Exit.
             btnProceed.Text = "E&xit";
+            bool isFieldsOk = true;
             rgFileType.Enabled = false;
             rgExecutionType.Enabled = false;
             // The checks run in order and stop at the first empty field, and nothing runs until
@@ -115,37 +122,44 @@ namespace DBSynchronizer
             {
                 MessageBox.Show("Enter a valid Server Name");
                 cmbServerName.Focus();
+                isFieldsOk = false;
             }
             else if (txtDBName.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid Database Name");
                 txtDBName.Focus();
+                isFieldsOk = false;
             }
             else if (txtPassword.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid Password");
                 txtPassword.Focus();
+                isFieldsOk = false;
             }
             else if (txtUserName.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid User");
                 txtUserName.Focus();
+                isFieldsOk = false;
             }
             else if (txtDBVersion.Text.Trim() == "")
             {
                 MessageBox.Show("Enter DB Version Name.");
                 txtDBVersion.Focus();
+                isFieldsOk = false;
             }
             else if (txtScriptPath.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid DB Script Folder Name");
                 txtScriptPath.Focus();
+                isFieldsOk = false;
             }
             else if (radCreate.EditValue == "Create DB" && txtDBFilePath.Text.Trim() == "")
             {
                 txtDBFilePath.Visible = true;
                 MessageBox.Show("Enter the Path to Save the Datbase files");
                 txtDBFilePath.Focus();
+                isFieldsOk = false;
             }
             else if (ExtractFile())
             {
@@ -261,6 +275,7 @@ namespace DBSynchronizer
             btnProceed.Enabled = true;
             rgFileType.Enabled = true;
             rgExecutionType.Enabled = true;
+            return isFieldsOk;
         }
 
         public void updateConfigFile(string con)
