@@ -451,9 +451,13 @@ namespace DBSynchronizer
                 sqlConnection.Close();
 
                 // Reached even when batches failed, since those errors are caught inside the loop.
-                // Only isGotError tells the two outcomes apart.
-                saveSettings();
-                MessageBox.Show("DB Updated Successfully");
+                // Only isGotError tells the two outcomes apart: the first error was shown there,
+                // and the settings and the success message follow a clean run only.
+                if (!isGotError)
+                {
+                    saveSettings();
+                    MessageBox.Show("DB Updated Successfully");
+                }
                 progress.Visible = true;
                 progress.Value = 0;
             }
