@@ -464,6 +464,10 @@ namespace DBSynchronizer
             catch (Exception ex)
             {
                 isGotError = true;
+                // A missing folder or unreadable file throws after Open, so the connection is
+                // closed here.
+                if (sqlConnection != null)
+                    sqlConnection.Close();
                 ErrorLog.WriteToFile(fileName, "Update DB", ex.Message);
                 ErrorLog.WriteToFile(fileName, "Update DB", ex.StackTrace);
                 MessageBox.Show(ex.Message);
