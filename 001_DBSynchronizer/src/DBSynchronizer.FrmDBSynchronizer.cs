@@ -173,11 +173,12 @@ namespace DBSynchronizer
                     if (!isGotError)
                     {
                         #region Update DBConfig File & Connection File
+                        XmlTextReader ReadXML = null;
                         try
                         {
                             XmlDocument doc = new XmlDocument();
                             string path = Application.StartupPath + "\\TORVEZA_ConfigFile\\TORVEZA.Data.config";
-                            XmlTextReader ReadXML = new XmlTextReader(path);
+                            ReadXML = new XmlTextReader(path);
                             // With no resolver, DTDs and external entities are not fetched while
                             // the file is read.
                             ReadXML.XmlResolver = null;
@@ -264,7 +265,10 @@ namespace DBSynchronizer
                         catch (Exception ex)
                         {
                             // Any failure in the configuration or version steps ends up here.
-                            // Batches that already ran stay applied.
+                            // Batches that already ran stay applied. The reader is closed so the
+                            // config file is not left locked.
+                            if (ReadXML != null)
+                                ReadXML.Close();
                             MessageBox.Show("Error While Update Final Run", "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             ErrorLog.WriteToFile(fileName, "DBVersion Update : ", ex.Message, ex.StackTrace);
                         }
