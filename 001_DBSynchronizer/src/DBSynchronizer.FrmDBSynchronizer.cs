@@ -426,11 +426,12 @@ namespace DBSynchronizer
                             if (levelcount < folders.Length)
                             {
                                 // Example: with 4 folders, 10 files per version folder, the second
-                                // folder (levelcount 2) and the sixth file (no 5), 5*2 / (10*4) =
-                                // 0.25, so the bar shows 3 + 25 = 28. The divisor is never zero
-                                // because a file is being processed. Per-file updates stop in the
-                                // last folder, and the bar is then set to 100.
-                                var part = (Convert.ToDecimal(no * levelcount)) / (files.Length * folders.Length);
+                                // folder (levelcount 2) and the sixth file (no 5), (5 + 10*1) /
+                                // (10*4) = 0.375, so the bar shows 3 + 38 = 41, on from the 28 the
+                                // first folder ended at. The divisor is never zero because a file
+                                // is being processed. Per-file updates stop in the last folder,
+                                // and the bar is then set to 100.
+                                var part = (Convert.ToDecimal(no + files.Length * (levelcount - 1))) / (files.Length * folders.Length);
                                 progress.Value = 3 + (Convert.ToInt16(part * 100));
                             }
 
