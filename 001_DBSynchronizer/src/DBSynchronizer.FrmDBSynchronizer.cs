@@ -75,11 +75,17 @@ namespace DBSynchronizer
             // these string comparisons in step.
             if (btnProceed.Text == "&Proceed")
             {
-                validateControls();
-                radCreate.ReadOnly = true;
-                btnProceed.Text = "E&xit";
-                picCompanyDB.Visible = false;
-                picCompleted.Visible = true;
+                // After a validation message the caption reads Proceed again, so the user fixes
+                // the field and presses it once more.
+                if (validateControls())
+                {
+                    radCreate.ReadOnly = true;
+                    btnProceed.Text = "E&xit";
+                    picCompanyDB.Visible = false;
+                    picCompleted.Visible = true;
+                }
+                else
+                    btnProceed.Text = "&Proceed";
             }
             else
             {
@@ -101,12 +107,13 @@ namespace DBSynchronizer
         /// <summary>
         /// Validate Controls
         /// Create & Update DB
+        /// Returns false when a field check failed, and true once the run was tried.
         /// </summary>
-        private void validateControls()
+        private bool validateControls()
         {
-            // This is set before any check, so after a validation message the button already reads
-            // Exit. Only radCreate_EditValueChanged sets Proceed again.
+            // This is set before any check, so while the run goes on the button reads Exit.
             btnProceed.Text = "E&xit";
+            bool isFieldsOk = true;
             rgFileType.Enabled = false;
             rgExecutionType.Enabled = false;
             // The checks run in order and stop at the first empty field, and nothing runs until
@@ -115,37 +122,44 @@ namespace DBSynchronizer
             {
                 MessageBox.Show("Enter a valid Server Name");
                 cmbServerName.Focus();
+                isFieldsOk = false;
             }
             else if (txtDBName.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid Database Name");
                 txtDBName.Focus();
+                isFieldsOk = false;
             }
             else if (txtPassword.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid Password");
                 txtPassword.Focus();
+                isFieldsOk = false;
             }
             else if (txtUserName.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid User");
                 txtUserName.Focus();
+                isFieldsOk = false;
             }
             else if (txtDBVersion.Text.Trim() == "")
             {
                 MessageBox.Show("Enter DB Version Name.");
                 txtDBVersion.Focus();
+                isFieldsOk = false;
             }
             else if (txtScriptPath.Text.Trim() == "")
             {
                 MessageBox.Show("Enter a valid DB Script Folder Name");
                 txtScriptPath.Focus();
+                isFieldsOk = false;
             }
             else if (radCreate.EditValue == "Create DB" && txtDBFilePath.Text.Trim() == "")
             {
                 txtDBFilePath.Visible = true;
                 MessageBox.Show("Enter the Path to Save the Datbase files");
                 txtDBFilePath.Focus();
+                isFieldsOk = false;
             }
             else if (ExtractFile())
             {
@@ -159,11 +173,12 @@ namespace DBSynchronizer
                     if (!isGotError)
                     {
                         #region Update DBConfig File & Connection File
+                        XmlTextReader ReadXML = null;
                         try
                         {
                             XmlDocument doc = new XmlDocument();
                             string path = Application.StartupPath + "\\TORVEZA_ConfigFile\\TORVEZA.Data.config";
-                            XmlTextReader ReadXML = new XmlTextReader(path);
+                            ReadXML = new XmlTextReader(path);
                             // With no resolver, DTDs and external entities are not fetched while
                             // the file is read.
                             ReadXML.XmlResolver = null;
@@ -250,7 +265,10 @@ namespace DBSynchronizer
                         catch (Exception ex)
                         {
                             // Any failure in the configuration or version steps ends up here.
-                            // Batches that already ran stay applied.
+                            // Batches that already ran stay applied. The reader is closed so the
+                            // config file is not left locked.
+                            if (ReadXML != null)
+                                ReadXML.Close();
                             MessageBox.Show("Error While Update Final Run", "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             ErrorLog.WriteToFile(fileName, "DBVersion Update : ", ex.Message, ex.StackTrace);
                         }
@@ -261,6 +279,7 @@ namespace DBSynchronizer
             btnProceed.Enabled = true;
             rgFileType.Enabled = true;
             rgExecutionType.Enabled = true;
+            return isFieldsOk;
         }
 
         public void updateConfigFile(string con)
@@ -407,11 +426,12 @@ namespace DBSynchronizer
                             if (levelcount < folders.Length)
                             {
                                 // Example: with 4 folders, 10 files per version folder, the second
-                                // folder (levelcount 2) and the sixth file (no 5), 5*2 / (10*4) =
-                                // 0.25, so the bar shows 3 + 25 = 28. The divisor is never zero
-                                // because a file is being processed. Per-file updates stop in the
-                                // last folder, and the bar is then set to 100.
-                                var part = (Convert.ToDecimal(no * levelcount)) / (files.Length * folders.Length);
+                                // folder (levelcount 2) and the sixth file (no 5), (5 + 10*1) /
+                                // (10*4) = 0.375, so the bar shows 3 + 38 = 41, on from the 28 the
+                                // first folder ended at. The divisor is never zero because a file
+                                // is being processed. Per-file updates stop in the last folder,
+                                // and the bar is then set to 100.
+                                var part = (Convert.ToDecimal(no + files.Length * (levelcount - 1))) / (files.Length * folders.Length);
                                 progress.Value = 3 + (Convert.ToInt16(part * 100));
                             }
 
@@ -436,15 +456,23 @@ namespace DBSynchronizer
                 sqlConnection.Close();
 
                 // Reached even when batches failed, since those errors are caught inside the loop.
-                // Only isGotError tells the two outcomes apart.
-                saveSettings();
-                MessageBox.Show("DB Updated Successfully");
+                // Only isGotError tells the two outcomes apart: the first error was shown there,
+                // and the settings and the success message follow a clean run only.
+                if (!isGotError)
+                {
+                    saveSettings();
+                    MessageBox.Show("DB Updated Successfully");
+                }
                 progress.Visible = true;
                 progress.Value = 0;
             }
             catch (Exception ex)
             {
                 isGotError = true;
+                // A missing folder or unreadable file throws after Open, so the connection is
+                // closed here.
+                if (sqlConnection != null)
+                    sqlConnection.Close();
                 ErrorLog.WriteToFile(fileName, "Update DB", ex.Message);
                 ErrorLog.WriteToFile(fileName, "Update DB", ex.StackTrace);
                 MessageBox.Show(ex.Message);
