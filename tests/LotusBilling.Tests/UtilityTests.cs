@@ -123,6 +123,19 @@ namespace LotusBilling.Tests
         public void UnreachableServerIsNotConnected()
         {
             Assert.False(TORVEZA.Common.Global.IsServerConnected("Server=127.0.0.1,9;database=x;user id=a;password=b;Connect Timeout=3"));
+            // The failure is logged and an empty table comes back, as Data_File promises.
+            SmartAccess.Data_File df = new SmartAccess.Data_File();
+            string conn = SmartAccess.Data_File.dbConn;
+            SmartAccess.Data_File.dbConn = "Server=127.0.0.1,9;database=x;user id=a;password=b;Connect Timeout=3";
+            try
+            {
+                Assert.Equal(0, df.GETAUTONUMBER("TestNo", "T1").Rows.Count);
+                Assert.Equal(0, df.GETTableName("ReportLayout", "T1").Rows.Count);
+            }
+            finally
+            {
+                SmartAccess.Data_File.dbConn = conn;
+            }
         }
 
         public class Item

@@ -161,7 +161,7 @@ namespace SmartAccess
 
                 Utility.ErrorLog.WriteToFile(errorFile, "GETAUTONUMBER", ex.Message);
             }
-            return reportData.Tables[0];
+            return reportData.Tables.Count > 0 ? reportData.Tables[0] : new DataTable();
         }
 
 
@@ -259,7 +259,7 @@ namespace SmartAccess
                 Utility.ErrorLog.WriteToFile(errorFile, "get_table", ex.Message);
             }
 
-            return reportData.Tables[0];
+            return reportData.Tables.Count > 0 ? reportData.Tables[0] : new DataTable();
         }
 
         /// <summary>
