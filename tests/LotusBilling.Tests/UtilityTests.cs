@@ -103,11 +103,14 @@ namespace LotusBilling.Tests
         [Fact]
         public void ConverterBuildsColumnsFromTheFirstItem()
         {
-            var items = new List<Item> { new Item { Name = "a", Count = 1 }, new Item { Name = null, Count = 2 } };
+            var items = new List<Item> { new Item { Name = "a", Count = 1, Price = 2.5m }, new Item { Name = null, Count = null } };
             var table = SmartAccess.Converter.GetDataTableFromIEnumerable(items);
             Assert.Equal(typeof(int), table.Columns["Count"].DataType);
+            Assert.Equal(typeof(decimal), table.Columns["Price"].DataType);
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("", table.Rows[1]["Name"]);
+            Assert.Equal(DBNull.Value, table.Rows[1]["Count"]);
+            Assert.Equal(DBNull.Value, table.Rows[1]["Price"]);
             Assert.Empty(SmartAccess.Converter.GetDataTableFromIEnumerable(new List<Item>()).Columns);
         }
 
@@ -142,6 +145,7 @@ namespace LotusBilling.Tests
         {
             public string Name { get; set; }
             public int? Count { get; set; }
+            public decimal? Price { get; set; }
         }
     }
 }

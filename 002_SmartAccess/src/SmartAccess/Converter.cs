@@ -47,9 +47,8 @@ namespace SmartAccess
                 {
                     PropertyInfo oPropInfo = item;
                     oDataColumn = new DataColumn() { ColumnName = oPropInfo.Name };
-                    // Nullable DateTime and int columns take the underlying type because a
-                    // DataColumn cannot hold a Nullable type; other nullable types pass through as
-                    // they are.
+                    // Nullable columns take the underlying type because a DataColumn cannot hold
+                    // a Nullable type.
                     if (oPropInfo.PropertyType == typeof(DateTime?))
                     {
                         oDataColumn.DataType = typeof(DateTime);
@@ -60,7 +59,7 @@ namespace SmartAccess
                     }
                     else
                     {
-                        oDataColumn.DataType = oPropInfo.PropertyType;
+                        oDataColumn.DataType = Nullable.GetUnderlyingType(oPropInfo.PropertyType) ?? oPropInfo.PropertyType;
                     }
                     oDataTable.Columns.Add(oDataColumn);
                 }
@@ -73,13 +72,12 @@ namespace SmartAccess
                         PropertyInfo oPropInfo = item1;
                         object oValue = oPropInfo.GetValue(item, null);
 
-                        // A null property value is written as an empty string, which a non-string
-                        // column must convert, so for typed columns such as DateTime or int the
-                        // assignment can throw.
+                        // A null property value is written as an empty string in a string column and
+                        // as DBNull in a typed column such as DateTime or int.
                         if (oValue != null)
                             oDataRow[oPropInfo.Name] = oValue;
                         else
-                            oDataRow[oPropInfo.Name] = "";
+                            oDataRow[oPropInfo.Name] = oDataTable.Columns[oPropInfo.Name].DataType == typeof(string) ? (object)"" : DBNull.Value;
                     }
                     oDataTable.Rows.Add(oDataRow);
                 }
