@@ -2,7 +2,7 @@
 """Stand-in for the SMS gateway that TORVEZA.Common.Global.SendSMS
 (002_SmartAccess/src/TORVEZA/Common/Global.cs) calls over HTTP.
 
-SendSMS requests  Data_File.S_HostLink + number + "&msg=" + message  (no URL encoding) and
+SendSMS requests  Data_File.S_HostLink + number + "&msg=" + URL-encoded message  and
 counts the message as sent when the reply body begins with "100". Point S_HostLink at
     http://127.0.0.1:<port>/send?mobile=
 and this gateway, on loopback only, answers GET /send?mobile=<number>&msg=<text>:

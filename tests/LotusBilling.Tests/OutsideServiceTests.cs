@@ -36,6 +36,9 @@ namespace LotusBilling.Tests
             string text = "Bill " + Tag() + " paid, thank you";
             Assert.True(Global.SendSMS("+94771234567", text));
             Assert.Contains("\t+94771234567\t" + text + "\n", SmsLog());
+            text = "Bill #" + Tag() + ": 2+1 free & 10% off";
+            Assert.True(Global.SendSMS("+94771234567", text));
+            Assert.Contains("\t+94771234567\t" + text + "\n", SmsLog());
         }
 
         [Fact]

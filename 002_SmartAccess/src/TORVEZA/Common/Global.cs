@@ -177,9 +177,9 @@ namespace TORVEZA.Common
             bool flag = false;
             try
             {
-                // The mobile number and message are appended to the host link without URL
-                // encoding, so the host link must end just before the number's value.
-                HttpWebRequest myReq = (HttpWebRequest)WebRequest.Create(Data_File.S_HostLink+MobileNo+ "&msg=" + Message);
+                // The mobile number is appended to the host link as given and the message URL
+                // encoded, so the host link must end just before the number's value.
+                HttpWebRequest myReq = (HttpWebRequest)WebRequest.Create(Data_File.S_HostLink+MobileNo+ "&msg=" + Uri.EscapeDataString(Message));
                 System.Net.HttpWebResponse myResp = (HttpWebResponse)myReq.GetResponse();
                 using (System.IO.Stream respStream = myResp.GetResponseStream())
                 {
