@@ -75,6 +75,11 @@ namespace LotusBilling.Tests
             CommonMethod.Without_afastafy(box, space);
             Assert.True(comma.Handled);
             Assert.False(space.Handled);
+            KeyPressEventArgs dot = new KeyPressEventArgs('.'), secondDot = new KeyPressEventArgs('.');
+            CommonMethod.CheckNumeric(new TextBox { Text = "12" }, dot);
+            CommonMethod.CheckNumeric(new TextBox { Text = "1.5" }, secondDot);
+            Assert.False(dot.Handled);
+            Assert.True(secondDot.Handled);
         }
 
         [Fact]

@@ -452,9 +452,7 @@ namespace MilaNo
         {
             try
             {
-                // A '.' is not a digit, so this first check already blocks every decimal point;
-                // the second check only re-blocks it.
-                if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+                if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
                 {
                     e.Handled = true;
                 }
