@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using MilaNo;
 using Xunit;
@@ -103,6 +104,15 @@ namespace LotusBilling.Tests
             TextBox box = new TextBox { Text = "14122026" };
             CommonMethod.DateFormatForAutoSlass(box);
             Assert.Equal("14/12/2026", box.Text);
+            // Letters, a lone separator or a day the month lacks get the message, not a crash.
+            foreach (string typed in new[] { "ab/cd/2026", "14/122026", "300224" })
+            {
+                TextBox typedBox = new TextBox { Text = typed };
+                int before = Ui.Messages.Count;
+                Ui.Run(() => CommonMethod.DateFormatForAutoSlass(typedBox), form => Ui.MessageText(form) != null ? "OK" : null);
+                Assert.Equal(new[] { "Invalid date! Please enter a valid date" }, Ui.Messages.Skip(before));
+                Assert.Equal("", typedBox.Text);
+            }
         }
 
         [Fact]
