@@ -1010,24 +1010,26 @@ namespace MilaNo
 
             try
             {
-                MailMessage mailMessage = new MailMessage();
-                System.Net.Mail.SmtpClient smptclient = new System.Net.Mail.SmtpClient();
-                mailMessage.From = new System.Net.Mail.MailAddress(fromMail);
-                mailMessage.To.Add(new System.Net.Mail.MailAddress(toMail));
-                mailMessage.Subject = subject;
-                mailMessage.Body = msg;
-                // Port 587 with EnableSsl uses STARTTLS to the Gmail SMTP server, authenticating
-                // with the sender address and password. appSettings SmtpHost/SmtpPort override both.
-                smptclient.Port = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
-                smptclient.Host = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
-                smptclient.EnableSsl = true;
-                smptclient.UseDefaultCredentials = false;
-                smptclient.Credentials = new System.Net.NetworkCredential(fromMail, password);
-                smptclient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-                smptclient.Send(mailMessage);
-                r.Exception = null;
-                r.status = true;
-                return r;
+                using (MailMessage mailMessage = new MailMessage())
+                using (System.Net.Mail.SmtpClient smptclient = new System.Net.Mail.SmtpClient())
+                {
+                    mailMessage.From = new System.Net.Mail.MailAddress(fromMail);
+                    mailMessage.To.Add(new System.Net.Mail.MailAddress(toMail));
+                    mailMessage.Subject = subject;
+                    mailMessage.Body = msg;
+                    // Port 587 with EnableSsl uses STARTTLS to the Gmail SMTP server, authenticating
+                    // with the sender address and password. appSettings SmtpHost/SmtpPort override both.
+                    smptclient.Port = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
+                    smptclient.Host = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com";
+                    smptclient.EnableSsl = true;
+                    smptclient.UseDefaultCredentials = false;
+                    smptclient.Credentials = new System.Net.NetworkCredential(fromMail, password);
+                    smptclient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
+                    smptclient.Send(mailMessage);
+                    r.Exception = null;
+                    r.status = true;
+                    return r;
+                }
             }
             catch (Exception ex)
             {
