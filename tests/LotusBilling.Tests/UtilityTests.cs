@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using MilaNo;
 using Xunit;
@@ -75,6 +76,11 @@ namespace LotusBilling.Tests
             CommonMethod.Without_afastafy(box, space);
             Assert.True(comma.Handled);
             Assert.False(space.Handled);
+            KeyPressEventArgs dot = new KeyPressEventArgs('.'), secondDot = new KeyPressEventArgs('.');
+            CommonMethod.CheckNumeric(new TextBox { Text = "12" }, dot);
+            CommonMethod.CheckNumeric(new TextBox { Text = "1.5" }, secondDot);
+            Assert.False(dot.Handled);
+            Assert.True(secondDot.Handled);
         }
 
         [Fact]
@@ -98,16 +104,28 @@ namespace LotusBilling.Tests
             TextBox box = new TextBox { Text = "14122026" };
             CommonMethod.DateFormatForAutoSlass(box);
             Assert.Equal("14/12/2026", box.Text);
+            // Letters, a lone separator or a day the month lacks get the message, not a crash.
+            foreach (string typed in new[] { "ab/cd/2026", "14/122026", "300224" })
+            {
+                TextBox typedBox = new TextBox { Text = typed };
+                int before = Ui.Messages.Count;
+                Ui.Run(() => CommonMethod.DateFormatForAutoSlass(typedBox), form => Ui.MessageText(form) != null ? "OK" : null);
+                Assert.Equal(new[] { "Invalid date! Please enter a valid date" }, Ui.Messages.Skip(before));
+                Assert.Equal("", typedBox.Text);
+            }
         }
 
         [Fact]
         public void ConverterBuildsColumnsFromTheFirstItem()
         {
-            var items = new List<Item> { new Item { Name = "a", Count = 1 }, new Item { Name = null, Count = 2 } };
+            var items = new List<Item> { new Item { Name = "a", Count = 1, Price = 2.5m }, new Item { Name = null, Count = null } };
             var table = SmartAccess.Converter.GetDataTableFromIEnumerable(items);
             Assert.Equal(typeof(int), table.Columns["Count"].DataType);
+            Assert.Equal(typeof(decimal), table.Columns["Price"].DataType);
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("", table.Rows[1]["Name"]);
+            Assert.Equal(DBNull.Value, table.Rows[1]["Count"]);
+            Assert.Equal(DBNull.Value, table.Rows[1]["Price"]);
             Assert.Empty(SmartAccess.Converter.GetDataTableFromIEnumerable(new List<Item>()).Columns);
         }
 
@@ -123,12 +141,26 @@ namespace LotusBilling.Tests
         public void UnreachableServerIsNotConnected()
         {
             Assert.False(TORVEZA.Common.Global.IsServerConnected("Server=127.0.0.1,9;database=x;user id=a;password=b;Connect Timeout=3"));
+            // The failure is logged and an empty table comes back, as Data_File promises.
+            SmartAccess.Data_File df = new SmartAccess.Data_File();
+            string conn = SmartAccess.Data_File.dbConn;
+            SmartAccess.Data_File.dbConn = "Server=127.0.0.1,9;database=x;user id=a;password=b;Connect Timeout=3";
+            try
+            {
+                Assert.Equal(0, df.GETAUTONUMBER("TestNo", "T1").Rows.Count);
+                Assert.Equal(0, df.GETTableName("ReportLayout", "T1").Rows.Count);
+            }
+            finally
+            {
+                SmartAccess.Data_File.dbConn = conn;
+            }
         }
 
         public class Item
         {
             public string Name { get; set; }
             public int? Count { get; set; }
+            public decimal? Price { get; set; }
         }
     }
 }
