@@ -737,260 +737,257 @@ namespace MilaNo
                 DateText.TabIndex = TabIndex;
                 DateText.Focus();
             }
-            else
+            else try
             {
-                try
+                string[] str;
+                if (date.IndexOf("/") != -1)
                 {
-                    string[] str;
-                    if (date.IndexOf("/") != -1)
-                    {
-                        str = date.Split('/');
-                        day = str[0];
-                        month = str[1];
-                        year = str[2];
+                    str = date.Split('/');
+                    day = str[0];
+                    month = str[1];
+                    year = str[2];
 
-                    }
-                    else if (date.IndexOf("-") != -1)
-                    {
-                        str = date.Split('-');
-                        day = str[0];
-                        month = str[1];
-                        year = str[2];
-                    }
-                    else
-                    {
-                        // Without separators the first two characters are the day, the next two the
-                        // month, and the rest the year.
-                        day = date.Substring(0, 2);
-                        month = date.Substring(2, 2);
-                        year = date.Substring(4);
-                    }
+                }
+                else if (date.IndexOf("-") != -1)
+                {
+                    str = date.Split('-');
+                    day = str[0];
+                    month = str[1];
+                    year = str[2];
+                }
+                else
+                {
+                    // Without separators the first two characters are the day, the next two the
+                    // month, and the rest the year.
+                    day = date.Substring(0, 2);
+                    month = date.Substring(2, 2);
+                    year = date.Substring(4);
+                }
 
-                    if (year.Length > 2 & year.Length <= 4)
-                    {
+                if (year.Length > 2 & year.Length <= 4)
+                {
                     
-                    }
-                    else if (year.Length == 2)
-                    {
-                        string tmpYear = Convert.ToString(DateTime.Now.Year);
-                        // Splitting the current year on '0' picks its short form, e.g. "2024" gives
-                        // "24"; a year with a zero in its last two digits gives a different part.
-                        string[] split = tmpYear.Split('0');
-                        int iCMonth = Convert.ToInt32(System.DateTime.Now.Month);
-                        int iCDay = Convert.ToInt32(System.DateTime.Now.Day);
-                        string dtcMonttYear = iCDay + "/" + iCMonth + "/" + split[1].ToString();
-                        string dtMonttYear = day + "/" + month + "/" + year;
-
-                        // A two-digit year whose date falls after today is taken as 19xx, otherwise
-                        // 20xx; e.g. on 5/6/2024, "01/01/30" becomes 1930 and "01/01/20" becomes 2020.
-                        if (Convert.ToDateTime(dtcMonttYear) < Convert.ToDateTime(dtMonttYear))
-                        {
-                            string tmp = year;
-                            year = "19" + tmp;
-                        }
-                        else
-                        {
-                            string tmp = year;
-                            year = "20" + tmp;
-                        }
-                    }
-
-                    // dflag is compared as text, so only these three spellings of true enable the
-                    // future-year check.
-                    if (dflag == "True" | dflag == "true" | dflag == "TRUE") //to check year cannot be future year
-                    {
-                        if (Convert.ToInt32(year) > System.DateTime.Now.Year)
-                        {
-                            MessageBox.Show("Invalid Year!!", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            DateText.TabIndex = TabIndex;
-                            DateText.Focus();
-                            i = 1;
-                        }
-                    }
-
-                    // Leap years are decided by divisibility by 4 alone, so 1900 and 2100 count as
-                    // leap here.
-                    if (Convert.ToInt32(year) % 4 == 0) // to check leap year
-                    {
-                        j = 31;
-                        k = 29;
-                        l = 31;
-                        m = 30;
-                        n = 31;
-                        o = 30;
-                        p = 31;
-                        q = 31;
-                        r = 30;
-                        s = 31;
-                        t = 30;
-                        u = 31;
-                    }
-                    else
-                    {
-                        j = 31;
-                        k = 28;
-                        l = 31;
-                        m = 30;
-                        n = 31;
-                        o = 30;
-                        p = 31;
-                        q = 31;
-                        r = 30;
-                        s = 31;
-                        t = 30;
-                        u = 31;
-                    }
-
-                    switch (Convert.ToInt32(month))
-                    {
-                        case 1:
-                            if (Convert.ToInt32(day) > j | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 2:
-                            if (Convert.ToInt32(day) > k | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 3:
-                            if (Convert.ToInt32(day) > l | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 4:
-                            if (Convert.ToInt32(day) > m | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 5:
-                            if (Convert.ToInt32(day) > n | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 6:
-                            if (Convert.ToInt32(day) > o | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 7:
-                            if (Convert.ToInt32(day) > p | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 8:
-                            if (Convert.ToInt32(day) > q | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 9:
-                            if (Convert.ToInt32(day) > r | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 10:
-                            if (Convert.ToInt32(day) > s | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 11:
-                            if (Convert.ToInt32(day) > t | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-
-                        case 12:
-                            if (Convert.ToInt32(day) > u | Convert.ToInt32(day) <= 0)
-                            {
-                                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                i = 1;
-                                DateText.TabIndex = TabIndex;
-                                DateText.Focus();
-                            }
-                            break;
-                        default:
-                            MessageBox.Show("Invalid month! Please enter a valid month", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            i = 1;
-                            DateText.TabIndex = TabIndex;
-                            DateText.Focus();
-                            break;
-
-                    }
-
-                    // i is set to 1 by any failed check; then the box is emptied, otherwise it is
-                    // rewritten as day/month/year with a four-digit year.
-                    if (i == 0)
-                    {
-                        Date = day + "/" + month + "/" + year;
-                        DateText.Text = Date;
-                    }
-                    else
-                        DateText.Text = String.Empty;
                 }
-                catch (Exception ex)
+                else if (year.Length == 2)
                 {
-                    // Letters, a missing separator or a day the month lacks fail to convert: the
-                    // entry is an invalid date.
-                    Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : DateFormatForAutoSlass", ex.Message.ToString());
-                    MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    DateText.Text = String.Empty;
-                    DateText.TabIndex = TabIndex;
-                    DateText.Focus();
+                    string tmpYear = Convert.ToString(DateTime.Now.Year);
+                    // Splitting the current year on '0' picks its short form, e.g. "2024" gives
+                    // "24"; a year with a zero in its last two digits gives a different part.
+                    string[] split = tmpYear.Split('0');
+                    int iCMonth = Convert.ToInt32(System.DateTime.Now.Month);
+                    int iCDay = Convert.ToInt32(System.DateTime.Now.Day);
+                    string dtcMonttYear = iCDay + "/" + iCMonth + "/" + split[1].ToString();
+                    string dtMonttYear = day + "/" + month + "/" + year;
+
+                    // A two-digit year whose date falls after today is taken as 19xx, otherwise
+                    // 20xx; e.g. on 5/6/2024, "01/01/30" becomes 1930 and "01/01/20" becomes 2020.
+                    if (Convert.ToDateTime(dtcMonttYear) < Convert.ToDateTime(dtMonttYear))
+                    {
+                        string tmp = year;
+                        year = "19" + tmp;
+                    }
+                    else
+                    {
+                        string tmp = year;
+                        year = "20" + tmp;
+                    }
                 }
+
+                // dflag is compared as text, so only these three spellings of true enable the
+                // future-year check.
+                if (dflag == "True" | dflag == "true" | dflag == "TRUE") //to check year cannot be future year
+                {
+                    if (Convert.ToInt32(year) > System.DateTime.Now.Year)
+                    {
+                        MessageBox.Show("Invalid Year!!", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        DateText.TabIndex = TabIndex;
+                        DateText.Focus();
+                        i = 1;
+                    }
+                }
+
+                // Leap years are decided by divisibility by 4 alone, so 1900 and 2100 count as
+                // leap here.
+                if (Convert.ToInt32(year) % 4 == 0) // to check leap year
+                {
+                    j = 31;
+                    k = 29;
+                    l = 31;
+                    m = 30;
+                    n = 31;
+                    o = 30;
+                    p = 31;
+                    q = 31;
+                    r = 30;
+                    s = 31;
+                    t = 30;
+                    u = 31;
+                }
+                else
+                {
+                    j = 31;
+                    k = 28;
+                    l = 31;
+                    m = 30;
+                    n = 31;
+                    o = 30;
+                    p = 31;
+                    q = 31;
+                    r = 30;
+                    s = 31;
+                    t = 30;
+                    u = 31;
+                }
+
+                switch (Convert.ToInt32(month))
+                {
+                    case 1:
+                        if (Convert.ToInt32(day) > j | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 2:
+                        if (Convert.ToInt32(day) > k | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 3:
+                        if (Convert.ToInt32(day) > l | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 4:
+                        if (Convert.ToInt32(day) > m | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 5:
+                        if (Convert.ToInt32(day) > n | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 6:
+                        if (Convert.ToInt32(day) > o | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 7:
+                        if (Convert.ToInt32(day) > p | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 8:
+                        if (Convert.ToInt32(day) > q | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 9:
+                        if (Convert.ToInt32(day) > r | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 10:
+                        if (Convert.ToInt32(day) > s | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 11:
+                        if (Convert.ToInt32(day) > t | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+
+                    case 12:
+                        if (Convert.ToInt32(day) > u | Convert.ToInt32(day) <= 0)
+                        {
+                            MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            i = 1;
+                            DateText.TabIndex = TabIndex;
+                            DateText.Focus();
+                        }
+                        break;
+                    default:
+                        MessageBox.Show("Invalid month! Please enter a valid month", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        i = 1;
+                        DateText.TabIndex = TabIndex;
+                        DateText.Focus();
+                        break;
+
+                }
+
+                // i is set to 1 by any failed check; then the box is emptied, otherwise it is
+                // rewritten as day/month/year with a four-digit year.
+                if (i == 0)
+                {
+                    Date = day + "/" + month + "/" + year;
+                    DateText.Text = Date;
+                }
+                else
+                    DateText.Text = String.Empty;
+            }
+            catch (Exception ex)
+            {
+                // Letters, a missing separator or a day the month lacks fail to convert: the
+                // entry is an invalid date.
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : DateFormatForAutoSlass", ex.Message.ToString());
+                MessageBox.Show("Invalid date! Please enter a valid date", "AlriTra - Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DateText.Text = String.Empty;
+                DateText.TabIndex = TabIndex;
+                DateText.Focus();
             }
         }
 
