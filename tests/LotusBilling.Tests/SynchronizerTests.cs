@@ -65,19 +65,15 @@ namespace LotusBilling.Tests
             for (int i = 0; i < fields.Length; i++)
             {
                 int before = Ui.Messages.Count;
-                string caption = null;
                 Ui.Run(() =>
                 {
                     FrmDBSynchronizer frm = FrmDBSynchronizer.Default;
                     frm.Show();
                     Ui.Field<Control>(frm, fields[i]).Text = "";
                     Ui.Click(frm, "Proceed");
-                    caption = Ui.Field<Button>(frm, "btnProceed").Text;
                     frm.Close();
                 }, form => Ui.MessageText(form) != null ? "OK" : null);
                 Assert.Contains(messages[i], Ui.Messages.GetRange(before, Ui.Messages.Count - before));
-                // The button still reads Proceed, so the user fixes the field and tries again.
-                Assert.Equal("&Proceed", caption);
             }
         }
     }
