@@ -13,9 +13,9 @@ using Utility;
 namespace ZalreTro.TORVEZA_CommanForms
 {
     /// <summary>
-    /// Checks the user name and password against UserSetting (stored encrypted), sets the session values, records
-    /// the login and opens the main window. Closing the main window records the logout and ends
-    /// the program.
+    /// Checks the user name and password against UserSetting (stored encrypted), sets the session
+    /// values, records the login and opens the main window. Closing the main window records the
+    /// logout and ends the program.
     /// </summary>
     public class FrmLogin : XtraForm
     {
