@@ -747,8 +747,8 @@ namespace DBSynchronizer
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(fileName, "FrmCompany : GetConnectionDetails", ex.Message);
-                ErrorLog.WriteToFile(fileName, "FrmCompany : GetConnectionDetails", ex.StackTrace);
+                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : GetConnectionDetails", ex.Message);
+                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : GetConnectionDetails", ex.StackTrace);
                 MessageBox.Show(ex.Message);
             }
         }
@@ -873,8 +873,8 @@ namespace DBSynchronizer
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(fileName, "FrmCompany : btnScriptPathFolder_Click", ex.Message);
-                ErrorLog.WriteToFile(fileName, "FrmCompany : btnScriptPathFolder_Click", ex.StackTrace);
+                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgFileType_EditValueChanged", ex.Message);
+                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgFileType_EditValueChanged", ex.StackTrace);
                 MessageBox.Show(ex.Message);
             }
         }
@@ -900,8 +900,8 @@ namespace DBSynchronizer
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(fileName, "FrmCompany : rgExecutionType_EditValueChanged", ex.Message);
-                ErrorLog.WriteToFile(fileName, "FrmCompany : rgExecutionType_EditValueChanged", ex.StackTrace);
+                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgExecutionType_EditValueChanged", ex.Message);
+                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgExecutionType_EditValueChanged", ex.StackTrace);
             }
         }
 
