@@ -24,7 +24,7 @@ namespace DBSynchronizer
         #region Variable
 
         private SqlConnection sqlConnection = null;
-        public static string fileName = Application.StartupPath + "\\errorlog.txt";
+        public static string errorFile = Application.StartupPath + "\\errorlog.txt";
         static FrmDBSynchronizer defaultInstance;
         bool isGotError = false;
         public static string VersionString = TORVEZA.Common.Global.Global_Version;
@@ -257,7 +257,7 @@ namespace DBSynchronizer
                                 }
                                 catch (Exception ex)
                                 {
-                                    ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : DBVersion Update : Delete DBConfigFiles", ex.Message);
+                                    ErrorLog.WriteToFile(errorFile, "FrmDBSynchronizer : DBVersion Update : Delete DBConfigFiles", ex.Message);
                                 }
                             } 
                             #endregion
@@ -270,7 +270,7 @@ namespace DBSynchronizer
                             if (ReadXML != null)
                                 ReadXML.Close();
                             MessageBox.Show("Error While Update Final Run", "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            ErrorLog.WriteToFile(fileName, "DBVersion Update : ", ex.Message, ex.StackTrace);
+                            ErrorLog.WriteToFile(errorFile, "DBVersion Update : ", ex.Message, ex.StackTrace);
                         }
                     }
                 }
@@ -318,8 +318,8 @@ namespace DBSynchronizer
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(fileName, "Restore DB ", ex.Message);
-                ErrorLog.WriteToFile(fileName, "Restore DB", ex.StackTrace);
+                ErrorLog.WriteToFile(errorFile, "Restore DB ", ex.Message);
+                ErrorLog.WriteToFile(errorFile, "Restore DB", ex.StackTrace);
                 MessageBox.Show(ex.Message);
             }
         }
@@ -411,8 +411,8 @@ namespace DBSynchronizer
                                         // execute, and isGotError stops validateControls from
                                         // rewriting the configuration files.
                                         isGotError = true;
-                                        ErrorLog.WriteToFile(fileName, "Update DB " + file.FullName, ex.Message);
-                                        ErrorLog.WriteToFile(fileName, "Update DB" + file.FullName, ex.StackTrace);
+                                        ErrorLog.WriteToFile(errorFile, "Update DB " + file.FullName, ex.Message);
+                                        ErrorLog.WriteToFile(errorFile, "Update DB" + file.FullName, ex.StackTrace);
                                         // Only the first error is shown, so a script with many
                                         // failing batches raises one message box.
                                         if (exeWarn == false)
@@ -473,8 +473,8 @@ namespace DBSynchronizer
                 // closed here.
                 if (sqlConnection != null)
                     sqlConnection.Close();
-                ErrorLog.WriteToFile(fileName, "Update DB", ex.Message);
-                ErrorLog.WriteToFile(fileName, "Update DB", ex.StackTrace);
+                ErrorLog.WriteToFile(errorFile, "Update DB", ex.Message);
+                ErrorLog.WriteToFile(errorFile, "Update DB", ex.StackTrace);
                 MessageBox.Show(ex.Message);
             }
 
@@ -533,7 +533,7 @@ namespace DBSynchronizer
                 }
                 catch (Exception ex)
                 {
-                    ErrorLog.WriteToFile(fileName, "validateDB", ex.Message);
+                    ErrorLog.WriteToFile(errorFile, "validateDB", ex.Message);
                     MessageBox.Show(ex.ToString(), "Create Database", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
@@ -564,8 +564,8 @@ namespace DBSynchronizer
                     isDBOk = false;
                     if (sqlConnection.State == System.Data.ConnectionState.Open)
                         sqlConnection.Close();
-                    ErrorLog.WriteToFile(fileName, "validateDB", ex.Message);
-                    ErrorLog.WriteToFile(fileName, "validateDB", ex.StackTrace);
+                    ErrorLog.WriteToFile(errorFile, "validateDB", ex.Message);
+                    ErrorLog.WriteToFile(errorFile, "validateDB", ex.StackTrace);
                     MessageBox.Show(ex.Message);
                 }
             }
@@ -649,8 +649,8 @@ namespace DBSynchronizer
                     MessageBox.Show("Please Run The Application as Administrator.", "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
                     MessageBox.Show("Problem While Get .dat File.", "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ErrorLog.WriteToFile(fileName, "ExtractFile", ex.Message);
-                ErrorLog.WriteToFile(fileName, "ExtractFile", ex.StackTrace);
+                ErrorLog.WriteToFile(errorFile, "ExtractFile", ex.Message);
+                ErrorLog.WriteToFile(errorFile, "ExtractFile", ex.StackTrace);
             }
 
             // The wait form is closed on every path. The visibility check keeps this from acting
@@ -747,8 +747,8 @@ namespace DBSynchronizer
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : GetConnectionDetails", ex.Message);
-                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : GetConnectionDetails", ex.StackTrace);
+                ErrorLog.WriteToFile(errorFile, "FrmDBSynchronizer : GetConnectionDetails", ex.Message);
+                ErrorLog.WriteToFile(errorFile, "FrmDBSynchronizer : GetConnectionDetails", ex.StackTrace);
                 MessageBox.Show(ex.Message);
             }
         }
@@ -873,8 +873,8 @@ namespace DBSynchronizer
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgFileType_EditValueChanged", ex.Message);
-                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgFileType_EditValueChanged", ex.StackTrace);
+                ErrorLog.WriteToFile(errorFile, "FrmDBSynchronizer : rgFileType_EditValueChanged", ex.Message);
+                ErrorLog.WriteToFile(errorFile, "FrmDBSynchronizer : rgFileType_EditValueChanged", ex.StackTrace);
                 MessageBox.Show(ex.Message);
             }
         }
@@ -900,8 +900,8 @@ namespace DBSynchronizer
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgExecutionType_EditValueChanged", ex.Message);
-                ErrorLog.WriteToFile(fileName, "FrmDBSynchronizer : rgExecutionType_EditValueChanged", ex.StackTrace);
+                ErrorLog.WriteToFile(errorFile, "FrmDBSynchronizer : rgExecutionType_EditValueChanged", ex.Message);
+                ErrorLog.WriteToFile(errorFile, "FrmDBSynchronizer : rgExecutionType_EditValueChanged", ex.StackTrace);
             }
         }
 
