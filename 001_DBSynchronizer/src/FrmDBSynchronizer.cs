@@ -225,15 +225,12 @@ namespace DBSynchronizer
                             DBTask.Trans_conn = new SqlConnection(Global_Data.DecryptConnection("DataBaseERP"));
                             #endregion
 
-                            string dbc = Data_File.dbConn;
-
-                            int invokeTotalRows = 0;
                             #region Set DB Version
                             // The version is recorded only for the Client file type, by passing
                             // the version text to spFinalDBConfigRun.
                             if (isnull(Convert.ToString(rgFileType.EditValue), "") == "Client")
                             {
-                                invokeTotalRows = DBTask.ExecuteNonQuery(Data_File.dbConn, "spFinalDBConfigRun", txtDBVersion.Text);
+                                DBTask.ExecuteNonQuery(Data_File.dbConn, "spFinalDBConfigRun", txtDBVersion.Text);
                             }
                             #endregion
 
@@ -793,8 +790,7 @@ namespace DBSynchronizer
                 // yields C:\App.
                 string databaseFilePath = Application.StartupPath + "\\\\DataPath";
                 System.IO.FileInfo workingDirectory = new FileInfo(databaseFilePath);
-                string DirectoryName = workingDirectory.DirectoryName;
-                txtDBFilePath.Text = DirectoryName;
+                txtDBFilePath.Text = workingDirectory.DirectoryName;
             }
             else
             {
@@ -854,8 +850,7 @@ namespace DBSynchronizer
             {
                 string databaseFilePath = Application.StartupPath + "\\\\DataPath";
                 System.IO.FileInfo workingDirectory = new FileInfo(databaseFilePath);
-                string DirectoryName = workingDirectory.DirectoryName;
-                txtDBFilePath.Text = DirectoryName;
+                txtDBFilePath.Text = workingDirectory.DirectoryName;
                 txtDBFilePath.ReadOnly = true;
             }
             else
@@ -913,7 +908,6 @@ namespace DBSynchronizer
             if (diaResult.Equals(DialogResult.OK))
             {
                 txtDBFilePath.Text = fbdialog.SelectedPath;
-                System.Environment.SpecialFolder selectedDir = fbdialog.RootFolder;
             }
         }
 
