@@ -716,15 +716,14 @@ namespace DBSynchronizer
             try
             {
                 Data_File objData = new Data_File();
-                DBTask objDb = new DBTask();
                 string connStr = "";
-                string workingDirectory = "";
+                string packageFile = "";
                 // Only Client has a connection source. For other types connStr stays empty, so the
                 // server, database and credential fields are cleared.
                 if (isnull(Convert.ToString(rgFileType.EditValue), "") == "Client")
                 {
                     connStr = Data_File.dbConn;
-                    workingDirectory = Application.StartupPath + "\\" + Global_Data.App_Client_DBConfigFileName;
+                    packageFile = Application.StartupPath + "\\" + Global_Data.App_Client_DBConfigFileName;
                 }
                 SqlConnectionStringBuilder sqlSourceConnection = new SqlConnectionStringBuilder(connStr);
                 string serverName = sqlSourceConnection.DataSource;
@@ -737,8 +736,8 @@ namespace DBSynchronizer
                 txtUserName.Text = userName;
                 // In Bat mode this field holds the package file path, not a folder. runSQL builds
                 // its own path in that mode.
-                if (File.Exists(workingDirectory))
-                    txtScriptPath.Text = workingDirectory;
+                if (File.Exists(packageFile))
+                    txtScriptPath.Text = packageFile;
                 else
                     txtScriptPath.Text = "Provide Execution File For DBSynchronizer";
             }
@@ -750,7 +749,7 @@ namespace DBSynchronizer
             }
         }
 
-        private void myServer()
+        private void loadServerNames()
         {
             try
             {
@@ -796,7 +795,7 @@ namespace DBSynchronizer
             {
                 txtDBFilePath.ReadOnly = false;
             }
-            myServer();
+            loadServerNames();
 
         }
 
@@ -811,7 +810,7 @@ namespace DBSynchronizer
                     if (this.cmbServerName.IsPopupOpen == false)
                     {
                         cmbServerName.ShowPopup();
-                        myServer();
+                        loadServerNames();
                     }
                     else
                         cmbServerName.ClosePopup();
