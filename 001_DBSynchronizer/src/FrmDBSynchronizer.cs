@@ -613,12 +613,12 @@ namespace DBSynchronizer
 
                         using (ZipFile zip = ZipFile.Read(currentFileName))
                         {
-                            foreach (ZipEntry checkFile in zip)
+                            foreach (ZipEntry entry in zip)
                             {
                                 // Each entry is unpacked with the package password and replaces
                                 // existing files. isExtracted turns true only after at least one
                                 // entry, so an empty archive returns false.
-                                checkFile.ExtractWithPassword(directoryName, ExtractExistingFileAction.OverwriteSilently, Global_Data.HiddenDBCKey);
+                                entry.ExtractWithPassword(directoryName, ExtractExistingFileAction.OverwriteSilently, Global_Data.HiddenDBCKey);
                                 isExtracted = true;
                             }
                         }
