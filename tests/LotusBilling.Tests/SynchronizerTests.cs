@@ -10,7 +10,7 @@ using Xunit;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// J5: the DB synchroniser, as the fixture and these tests run it through its own form.
+    /// The DB synchroniser, as the fixture and these tests run it through its own form.
     /// </summary>
     [Collection("Database")]
     public class SynchronizerTests
