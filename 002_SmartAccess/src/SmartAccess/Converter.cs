@@ -20,7 +20,7 @@ namespace SmartAccess
             DataTable oDataTable = new DataTable();
             if (aIEnumerable != null)
             {
-                object oType = null;
+                object firstItem = null;
                 Type oBaseType;
                 if (baseType == null)
                 {
@@ -28,14 +28,14 @@ namespace SmartAccess
                     // row, so later items of another type can throw from GetValue.
                     foreach (object obj in aIEnumerable)
                     {
-                        oType = obj;
+                        firstItem = obj;
                         break;
                     }
                     // An empty sequence, or one whose first element is null, returns a table with
                     // no columns and no rows.
-                    if (oType == null)
+                    if (firstItem == null)
                         return oDataTable;
-                    oBaseType = oType.GetType();
+                    oBaseType = firstItem.GetType();
                 }
                 else
                 {
