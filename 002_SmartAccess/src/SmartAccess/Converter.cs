@@ -43,9 +43,8 @@ namespace SmartAccess
                 }
                 PropertyInfo[] oPropertyInfo = oBaseType.GetProperties();
                 DataColumn oDataColumn;
-                foreach (PropertyInfo item in oPropertyInfo)
+                foreach (PropertyInfo oPropInfo in oPropertyInfo)
                 {
-                    PropertyInfo oPropInfo = item;
                     oDataColumn = new DataColumn() { ColumnName = oPropInfo.Name };
                     // Nullable columns take the underlying type because a DataColumn cannot hold
                     // a Nullable type.
@@ -67,9 +66,8 @@ namespace SmartAccess
                 {
                     DataRow oDataRow = oDataTable.NewRow();
 
-                    foreach (PropertyInfo item1 in oPropertyInfo)
+                    foreach (PropertyInfo oPropInfo in oPropertyInfo)
                     {
-                        PropertyInfo oPropInfo = item1;
                         object oValue = oPropInfo.GetValue(item, null);
 
                         // A null property value is written as an empty string in a string column and
