@@ -13,7 +13,7 @@ namespace SmartAccess
         /// </summary>
         public static DataTable GetDataTableFromIEnumerable(IEnumerable aIEnumerable)
         {
-            return GetDataTableFromIEnumerable(aIEnumerable, (Type)null);
+            return GetDataTableFromIEnumerable(aIEnumerable, null);
         }
         public static DataTable GetDataTableFromIEnumerable(IEnumerable aIEnumerable, Type baseType)
         {
