@@ -82,9 +82,9 @@ namespace SmartAccess
             }
             return oDataTable;
         }
-        public static DataTable GetDataTableFromDataTable(DataTable aIEnumerable, Type baseType)
+        public static DataTable GetDataTableFromDataTable(DataTable aDataTable, Type baseType)
         {
-            return aIEnumerable;
+            return aDataTable;
         }
     }
 }
