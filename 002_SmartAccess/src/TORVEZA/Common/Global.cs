@@ -53,9 +53,9 @@ namespace TORVEZA.Common
         public static bool isTrialDaysShow = Global_GetSettingBooleanValue("PeopleCountShow");
 
         public static bool POSIsCallFromHome = false;
-        public static string Global_Version = GetString();
+        public static string Global_Version = GetVersion();
 
-        private static string GetString()
+        private static string GetVersion()
         {
             string assVersion = "";
 
@@ -67,7 +67,7 @@ namespace TORVEZA.Common
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(Data_File.errorFile, "Global : IsServerConnected", ex.Message, ex.StackTrace);
+                ErrorLog.WriteToFile(Data_File.errorFile, "Global : GetVersion", ex.Message, ex.StackTrace);
             }
             return versions;
         }
