@@ -57,13 +57,10 @@ namespace TORVEZA.Common
 
         private static string GetVersion()
         {
-            string assVersion = "";
-
             string versions = "1.0.0.0";
             try
             {
-                assVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                versions = assVersion;
+                versions = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
             catch (Exception ex)
             {
