@@ -406,7 +406,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CheckNumeric()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CheckNumericwithoutdot()", ex.Message.ToString());
             }
         }
 
@@ -622,7 +622,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : isValidLogin()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : isValidDate()", ex.Message.ToString());
             }
             return IsValid;
         }
@@ -639,7 +639,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : Global_GetSettingBooleanValue()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : GetSettingBooleanValue()", ex.Message.ToString());
             }
             return returnValue;
         }
@@ -656,7 +656,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : Global_GetSettingBooleanValue()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : GetSettingStringValue()", ex.Message.ToString());
             }
             return returnValue;
         }
@@ -697,7 +697,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : CheckServerAndClientDate()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : isServerAndClientDateSame()", ex.Message.ToString());
                 // On failure the user may choose to continue, which makes the check pass.
                 DialogResult dialogResult = MessageBox.Show("Failed To Check Date. Any Way Do You Want to ", "AlriTra Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                 if (DialogResult.Yes == dialogResult)

@@ -68,7 +68,7 @@ namespace Data.CommonClass
             }
             catch (System.Exception eException)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : GetSettingsValue()", eException.Message);
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "BOSettings : GetSettingsValue()", eException.Message);
             }
         }
     }
