@@ -72,8 +72,8 @@ namespace LotusBilling.Tests
             Assert.False(digit.Handled);
             Assert.False(back.Handled);
             KeyPressEventArgs comma = new KeyPressEventArgs(','), space = new KeyPressEventArgs(' ');
-            CommonMethod.Without_afastafy(box, comma);
-            CommonMethod.Without_afastafy(box, space);
+            CommonMethod.Without_Punctuation(box, comma);
+            CommonMethod.Without_Punctuation(box, space);
             Assert.True(comma.Handled);
             Assert.False(space.Handled);
             KeyPressEventArgs dot = new KeyPressEventArgs('.'), secondDot = new KeyPressEventArgs('.');

@@ -368,11 +368,11 @@ namespace MilaNo
         }
        
         /// <summary>
-        /// Without_afastafy Method
+        /// Without_Punctuation Method
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public static void Without_afastafy(object sender, KeyPressEventArgs e)
+        public static void Without_Punctuation(object sender, KeyPressEventArgs e)
         {
             try
             {
@@ -385,7 +385,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Without_afastafy()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Without_Punctuation()", ex.Message.ToString());
             }
         }
         
