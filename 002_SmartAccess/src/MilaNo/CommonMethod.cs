@@ -411,12 +411,12 @@ namespace MilaNo
         }
 
         /// <summary>
-        /// ComboBoxReadyOnly-Method to accpet a value if it is not in the combobox
+        /// ComboBoxReadOnly-Method to accpet a value if it is not in the combobox
         /// </summary>
         /// <param name="cmb"></param>
         /// <param name="readOnly"></param>
         /// <param name="e"></param>
-        public static void ComboBoxReadyOnly(ComboBox cmb,bool readOnly, KeyPressEventArgs e)
+        public static void ComboBoxReadOnly(ComboBox cmb,bool readOnly, KeyPressEventArgs e)
         {
             try
             {
