@@ -632,7 +632,7 @@ namespace SmartAccess
             }
             return reportData;
         }
-        public DataTable GetEmployeePaymentReport(string ClientCode, DateTime TODATE)
+        public DataTable GetEmployeePaymentReport(string EmployeeID, DateTime TODATE)
         {
             DataTable reportData = new DataTable();
 
@@ -643,7 +643,7 @@ namespace SmartAccess
                 {
                     conn.Open();
                     SqlCommand cmd = new SqlCommand("GetEmployeePaymentReport", conn);
-                    cmd.Parameters.Add("@EmployeeID", SqlDbType.NVarChar, 250).Value = ClientCode;
+                    cmd.Parameters.Add("@EmployeeID", SqlDbType.NVarChar, 250).Value = EmployeeID;
 
                     cmd.Parameters.Add("@TODATE", SqlDbType.Date, 50).Value = TODATE;
                     cmd.CommandType = CommandType.StoredProcedure;
