@@ -287,7 +287,7 @@ namespace MilaNo
                 // 0001.
                 if (dt.Rows[0][db_colname_code].ToString() != "")
                 {
-                    autogencode = System.Convert.ToString(dt.Rows[0][0].ToString());
+                    autogencode = dt.Rows[0][0].ToString();
                     string code = autogencode.ToString();
                     // substring is the index where the numeric part begins, so it must equal the
                     // prefix length; a non-numeric tail throws here. Example: "INV0042" with
@@ -774,8 +774,8 @@ namespace MilaNo
                     // Splitting the current year on '0' picks its short form, e.g. "2024" gives
                     // "24"; a year with a zero in its last two digits gives a different part.
                     string[] split = tmpYear.Split('0');
-                    int iCMonth = Convert.ToInt32(System.DateTime.Now.Month);
-                    int iCDay = Convert.ToInt32(System.DateTime.Now.Day);
+                    int iCMonth = System.DateTime.Now.Month;
+                    int iCDay = System.DateTime.Now.Day;
                     string dtcMonttYear = iCDay + "/" + iCMonth + "/" + split[1].ToString();
                     string dtMonttYear = day + "/" + month + "/" + year;
 

@@ -85,7 +85,7 @@ namespace SmartAccess
             SqlParameter param = new SqlParameter(input_p, SqlDbType.Decimal);
             param.Precision = precision;
             param.Scale = scale;
-            param.Value = System.Convert.ToDecimal(input_v);
+            param.Value = input_v;
             return param;
 
         }
