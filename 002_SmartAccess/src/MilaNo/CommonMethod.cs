@@ -783,13 +783,11 @@ namespace MilaNo
                     // 20xx; e.g. on 5/6/2024, "01/01/30" becomes 1930 and "01/01/20" becomes 2020.
                     if (Convert.ToDateTime(dtcMonttYear) < Convert.ToDateTime(dtMonttYear))
                     {
-                        string tmp = year;
-                        year = "19" + tmp;
+                        year = "19" + year;
                     }
                     else
                     {
-                        string tmp = year;
-                        year = "20" + tmp;
+                        year = "20" + year;
                     }
                 }
 
