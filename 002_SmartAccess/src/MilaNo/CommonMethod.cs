@@ -292,10 +292,10 @@ namespace MilaNo
                     // substring is the index where the numeric part begins, so it must equal the
                     // prefix length; a non-numeric tail throws here. Example: "INV0042" with
                     // substring 3 gives 42.
-                    int str = System.Convert.ToInt32(code.Substring(substring));
-                    str++;
+                    int number = System.Convert.ToInt32(code.Substring(substring));
+                    number++;
                     // Pads to at least four digits; 43 becomes "0043", while 10000 stays "10000".
-                    var result = str.ToString("0000");
+                    var result = number.ToString("0000");
                     autogencode = startchar + result;
                     autocode = autogencode;
                 }
