@@ -19,7 +19,7 @@ using ZalreTro;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// J13 and the J14 utilities that need the database: each data call saves through its wrapper
+    /// The data calls and the utilities that need the database: each call saves through its wrapper
     /// and is read back through the wrappers that read it. No call may leave anything in the
     /// error log, where the wrappers put the failures they swallow.
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// J14: the utilities that need no database.
+    /// The utilities that need no database.
     /// </summary>
     public class UtilityTests
     {
