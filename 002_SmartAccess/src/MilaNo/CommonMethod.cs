@@ -287,15 +287,15 @@ namespace MilaNo
                 // 0001.
                 if (dt.Rows[0][db_colname_code].ToString() != "")
                 {
-                    autogencode = System.Convert.ToString(dt.Rows[0][0].ToString());
+                    autogencode = dt.Rows[0][0].ToString();
                     string code = autogencode.ToString();
                     // substring is the index where the numeric part begins, so it must equal the
                     // prefix length; a non-numeric tail throws here. Example: "INV0042" with
                     // substring 3 gives 42.
-                    int str = System.Convert.ToInt32(code.Substring(substring));
-                    str++;
+                    int number = System.Convert.ToInt32(code.Substring(substring));
+                    number++;
                     // Pads to at least four digits; 43 becomes "0043", while 10000 stays "10000".
-                    var result = str.ToString("0000");
+                    var result = number.ToString("0000");
                     autogencode = startchar + result;
                     autocode = autogencode;
                 }
@@ -368,11 +368,11 @@ namespace MilaNo
         }
        
         /// <summary>
-        /// Without_afastafy Method
+        /// Without_Punctuation Method
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public static void Without_afastafy(object sender, KeyPressEventArgs e)
+        public static void Without_Punctuation(object sender, KeyPressEventArgs e)
         {
             try
             {
@@ -385,7 +385,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Without_afastafy()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Without_Punctuation()", ex.Message.ToString());
             }
         }
         
@@ -406,17 +406,17 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CheckNumeric()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CheckNumericwithoutdot()", ex.Message.ToString());
             }
         }
 
         /// <summary>
-        /// ComboBoxReadyOnly-Method to accpet a value if it is not in the combobox
+        /// ComboBoxReadOnly-Method to accpet a value if it is not in the combobox
         /// </summary>
         /// <param name="cmb"></param>
         /// <param name="readOnly"></param>
         /// <param name="e"></param>
-        public static void ComboBoxReadyOnly(ComboBox cmb,bool readOnly, KeyPressEventArgs e)
+        public static void ComboBoxReadOnly(ComboBox cmb,bool readOnly, KeyPressEventArgs e)
         {
             try
             {
@@ -622,7 +622,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : isValidLogin()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : isValidDate()", ex.Message.ToString());
             }
             return IsValid;
         }
@@ -639,7 +639,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : Global_GetSettingBooleanValue()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : GetSettingBooleanValue()", ex.Message.ToString());
             }
             return returnValue;
         }
@@ -656,7 +656,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : Global_GetSettingBooleanValue()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : GetSettingStringValue()", ex.Message.ToString());
             }
             return returnValue;
         }
@@ -697,7 +697,7 @@ namespace MilaNo
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "Global : CheckServerAndClientDate()", ex.Message.ToString());
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "CommonMethod : isServerAndClientDateSame()", ex.Message.ToString());
                 // On failure the user may choose to continue, which makes the check pass.
                 DialogResult dialogResult = MessageBox.Show("Failed To Check Date. Any Way Do You Want to ", "AlriTra Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                 if (DialogResult.Yes == dialogResult)
@@ -774,8 +774,8 @@ namespace MilaNo
                     // Splitting the current year on '0' picks its short form, e.g. "2024" gives
                     // "24"; a year with a zero in its last two digits gives a different part.
                     string[] split = tmpYear.Split('0');
-                    int iCMonth = Convert.ToInt32(System.DateTime.Now.Month);
-                    int iCDay = Convert.ToInt32(System.DateTime.Now.Day);
+                    int iCMonth = System.DateTime.Now.Month;
+                    int iCDay = System.DateTime.Now.Day;
                     string dtcMonttYear = iCDay + "/" + iCMonth + "/" + split[1].ToString();
                     string dtMonttYear = day + "/" + month + "/" + year;
 
@@ -783,13 +783,11 @@ namespace MilaNo
                     // 20xx; e.g. on 5/6/2024, "01/01/30" becomes 1930 and "01/01/20" becomes 2020.
                     if (Convert.ToDateTime(dtcMonttYear) < Convert.ToDateTime(dtMonttYear))
                     {
-                        string tmp = year;
-                        year = "19" + tmp;
+                        year = "19" + year;
                     }
                     else
                     {
-                        string tmp = year;
-                        year = "20" + tmp;
+                        year = "20" + year;
                     }
                 }
 

@@ -13,14 +13,14 @@ namespace SmartAccess
         /// </summary>
         public static DataTable GetDataTableFromIEnumerable(IEnumerable aIEnumerable)
         {
-            return GetDataTableFromIEnumerable(aIEnumerable, (Type)null);
+            return GetDataTableFromIEnumerable(aIEnumerable, null);
         }
         public static DataTable GetDataTableFromIEnumerable(IEnumerable aIEnumerable, Type baseType)
         {
             DataTable oDataTable = new DataTable();
             if (aIEnumerable != null)
             {
-                object oType = null;
+                object firstItem = null;
                 Type oBaseType;
                 if (baseType == null)
                 {
@@ -28,14 +28,14 @@ namespace SmartAccess
                     // row, so later items of another type can throw from GetValue.
                     foreach (object obj in aIEnumerable)
                     {
-                        oType = obj;
+                        firstItem = obj;
                         break;
                     }
                     // An empty sequence, or one whose first element is null, returns a table with
                     // no columns and no rows.
-                    if (oType == null)
+                    if (firstItem == null)
                         return oDataTable;
-                    oBaseType = oType.GetType();
+                    oBaseType = firstItem.GetType();
                 }
                 else
                 {
@@ -43,9 +43,8 @@ namespace SmartAccess
                 }
                 PropertyInfo[] oPropertyInfo = oBaseType.GetProperties();
                 DataColumn oDataColumn;
-                foreach (PropertyInfo item in oPropertyInfo)
+                foreach (PropertyInfo oPropInfo in oPropertyInfo)
                 {
-                    PropertyInfo oPropInfo = item;
                     oDataColumn = new DataColumn() { ColumnName = oPropInfo.Name };
                     // Nullable columns take the underlying type because a DataColumn cannot hold
                     // a Nullable type.
@@ -67,9 +66,8 @@ namespace SmartAccess
                 {
                     DataRow oDataRow = oDataTable.NewRow();
 
-                    foreach (PropertyInfo item1 in oPropertyInfo)
+                    foreach (PropertyInfo oPropInfo in oPropertyInfo)
                     {
-                        PropertyInfo oPropInfo = item1;
                         object oValue = oPropInfo.GetValue(item, null);
 
                         // A null property value is written as an empty string in a string column and
@@ -84,9 +82,9 @@ namespace SmartAccess
             }
             return oDataTable;
         }
-        public static DataTable GetDataTableFromDataTable(DataTable aIEnumerable, Type baseType)
+        public static DataTable GetDataTableFromDataTable(DataTable aDataTable, Type baseType)
         {
-            return aIEnumerable;
+            return aDataTable;
         }
     }
 }

@@ -53,21 +53,18 @@ namespace TORVEZA.Common
         public static bool isTrialDaysShow = Global_GetSettingBooleanValue("PeopleCountShow");
 
         public static bool POSIsCallFromHome = false;
-        public static string Global_Version = GetString();
+        public static string Global_Version = GetVersion();
 
-        private static string GetString()
+        private static string GetVersion()
         {
-            string assVersion = "";
-
             string versions = "1.0.0.0";
             try
             {
-                assVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                versions = assVersion;
+                versions = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(Data_File.errorFile, "Global : IsServerConnected", ex.Message, ex.StackTrace);
+                ErrorLog.WriteToFile(Data_File.errorFile, "Global : GetVersion", ex.Message, ex.StackTrace);
             }
             return versions;
         }
