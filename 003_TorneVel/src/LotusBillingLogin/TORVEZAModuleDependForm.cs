@@ -103,7 +103,7 @@ namespace LotusBillingLogin
            }
            catch (Exception ex)
            {
-               ErrorLog.WriteToFile(Data_File.errorFile, "Global : Version_Check()", ex.Message);
+               ErrorLog.WriteToFile(Data_File.errorFile, "TORVEZAModuleDependForm : Version_Check()", ex.Message);
            }
            return RetValue;
        

@@ -59,9 +59,7 @@ namespace ZalreTro
             }
             catch (Exception EMCmsg)
             {
-                // Failures from this method are logged under the tag "BOInstitutionDetails
-                // :SpCompanyCreation", so search the log for that name.
-                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "BOInstitutionDetails :SpCompanyCreation", EMCmsg.Message);
+                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "BOCompanyCreation :SpCompanyCreation", EMCmsg.Message);
                 _Strmsg ="Failed";
 
             }

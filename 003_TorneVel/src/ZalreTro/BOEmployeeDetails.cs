@@ -70,9 +70,7 @@ namespace ZalreTro
             }
             catch (Exception EMCmsg)
             {
-                // The log tag names spSelectUserCreation, not this procedure. Search the log for
-                // that tag to find failures from this method.
-                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "BOEmployeeDetails :spSelectUserCreation", EMCmsg.Message);
+                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "BOEmployeeDetails :spEmployeeDetails", EMCmsg.Message);
                 _Strmsg = "Failed";
             }
             return _Strmsg;
