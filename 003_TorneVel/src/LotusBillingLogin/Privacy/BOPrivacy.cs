@@ -14,7 +14,7 @@ namespace LotusBillingLogin.Privacy
         /// text; on any failure the error is logged and an empty table is returned, so callers
         /// cannot tell failure from no matching rows.
         /// </summary>
-        public static DataTable spSelectPrivacy(string Type, int SettingID, bool Value, string ValueSting)
+        public static DataTable spSelectPrivacy(string Type, int SettingID, bool Value, string ValueString)
         {
             DataTable dt = new DataTable();
             try
@@ -28,7 +28,7 @@ namespace LotusBillingLogin.Privacy
                     cm.Parameters.Add("@Type", SqlDbType.NVarChar, 100).Value = Type;
                     cm.Parameters.Add("@SettingsID", SqlDbType.Int).Value = SettingID;
                     cm.Parameters.Add("@Value", SqlDbType.Bit).Value = Value;
-                    cm.Parameters.Add("@ValueSting", SqlDbType.NVarChar, 100).Value = ValueSting;
+                    cm.Parameters.Add("@ValueSting", SqlDbType.NVarChar, 100).Value = ValueString;
 
                     cm.CommandType = CommandType.StoredProcedure;
                     // CommandTimeout is in seconds, so 60000 allows about 16.7 hours before the
