@@ -34,7 +34,7 @@ namespace ZalreTro
             return EncryptStr;
         }
 
-        private static string AESDEcrypt(string InputString)
+        private static string AESDecrypt(string InputString)
         {
             string DecryptStr = null;
             string cipherText = null;
@@ -70,7 +70,7 @@ namespace ZalreTro
                                         {
                                             if (i == 0)
                                             {
-                                                string PDecrypt = AESDEcrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
+                                                string PDecrypt = AESDecrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
                                                 string ENTID = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["ENTID"]), "");
                                                 string EMPID = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["EMPID"]), "");
                                                 string USERNAME = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["USERNAME"]), "");
@@ -82,7 +82,7 @@ namespace ZalreTro
                                             }
                                             else if (i == 1)
                                             {
-                                                string PDecrypt = AESDEcrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
+                                                string PDecrypt = AESDecrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
                                                 string LocationCode = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["LocationCode"]), "0");
                                                 string LocationName = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["LocationName"]), "");
 
@@ -92,7 +92,7 @@ namespace ZalreTro
                                             }
                                             else if (i == 2)
                                             {
-                                                string PDecrypt = AESDEcrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
+                                                string PDecrypt = AESDecrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
                                                 string companycode = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["companycode"]), "0");
                                                 string companyname = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["companyname"]), "");
 
