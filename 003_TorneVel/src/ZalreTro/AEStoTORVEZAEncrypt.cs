@@ -25,11 +25,9 @@ namespace ZalreTro
         private static string AESEncrypt(string InputString)
         {
             string EncryptStr = null;
-            string plainText = null;
-            plainText = InputString;
 
 
-            EncryptStr = Encrypt(plainText);
+            EncryptStr = Encrypt(InputString);
 
             return EncryptStr;
         }
@@ -37,11 +35,9 @@ namespace ZalreTro
         private static string AESDecrypt(string InputString)
         {
             string DecryptStr = null;
-            string cipherText = null;
-            cipherText = InputString;
 
 
-            DecryptStr = Decrypt(cipherText);
+            DecryptStr = Decrypt(InputString);
 
             return DecryptStr;
         }
