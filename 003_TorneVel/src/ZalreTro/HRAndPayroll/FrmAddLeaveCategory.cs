@@ -55,8 +55,7 @@ namespace ZalreTro.HRAndPayroll
 		{
 			get
 			{
-				bool flag = defaultInstance == null;
-				if (flag)
+				if (defaultInstance == null)
 				{
 					defaultInstance = new FrmAddLeaveCategory();
 					defaultInstance.FormClosed += defaultInstance_FormClosed;
@@ -79,8 +78,7 @@ namespace ZalreTro.HRAndPayroll
 			try
 			{
 				DataTable dataByCommandText = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
-				bool flag = dataByCommandText.Rows.Count == 0;
-				if (flag)
+				if (dataByCommandText.Rows.Count == 0)
 				{
 					// The values 0, '', 0 and false match the column names and types of the real
 					// query, so the grid columns bind the same way.
@@ -108,8 +106,7 @@ namespace ZalreTro.HRAndPayroll
 		{
 			try
 			{
-				bool flag = this.dtLeaveCategoryLoad.Rows.Count == 0;
-				if (flag)
+				if (this.dtLeaveCategoryLoad.Rows.Count == 0)
 				{
 					this.dtLeaveCategoryLoad = this.df.GetDataByCommandText("SELECT 0 AS ID,'' AS ItemName,0 AS LeaveCount, Convert(bit,0) AS Extinct");
 					this.gc_LeaveCategory.DataSource = this.dtLeaveCategoryLoad;
@@ -155,14 +152,12 @@ namespace ZalreTro.HRAndPayroll
 				// as unchanged, so GetChanges would miss it, and every grid row is sent as an
 				// insert instead.
 				DataTable dataByCommandText = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
-				bool flag = dataByCommandText.Rows.Count == 0;
-				if (flag)
+				if (dataByCommandText.Rows.Count == 0)
 				{
 					changes = this.dtLeaveCategoryLoad;
 					changes2 = null;
 				}
-				bool flag2 = changes != null;
-				if (flag2)
+				if (changes != null)
 				{
 					for (int num = 0; num < changes.Rows.Count; num++)
 					{
@@ -176,8 +171,7 @@ namespace ZalreTro.HRAndPayroll
 					this.dtLeaveCategoryLoad = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
 					this.gc_LeaveCategory.DataSource = this.dtLeaveCategoryLoad;
 				}
-				bool flag3 = changes2 != null;
-				if (flag3)
+				if (changes2 != null)
 				{
 					for (int num = 0; num < changes2.Rows.Count; num++)
 					{
@@ -202,8 +196,7 @@ namespace ZalreTro.HRAndPayroll
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
