@@ -77,8 +77,8 @@ namespace ZalreTro.HRAndPayroll
 		{
 			try
 			{
-				DataTable dataByCommandText = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
-				if (dataByCommandText.Rows.Count == 0)
+				DataTable dtSaved = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
+				if (dtSaved.Rows.Count == 0)
 				{
 					// The values 0, '', 0 and false match the column names and types of the real
 					// query, so the grid columns bind the same way.
@@ -145,37 +145,37 @@ namespace ZalreTro.HRAndPayroll
 			{
 				// GetChanges returns null when no row is in that state. The null checks below
 				// depend on this.
-				DataTable changes = this.dtLeaveCategoryLoad.GetChanges(DataRowState.Added);
-				DataTable changes2 = this.dtLeaveCategoryLoad.GetChanges(DataRowState.Modified);
+				DataTable dtInsert = this.dtLeaveCategoryLoad.GetChanges(DataRowState.Added);
+				DataTable dtUpdate = this.dtLeaveCategoryLoad.GetChanges(DataRowState.Modified);
 				// The database table is read again here, not the grid's row count. When it holds
 				// no rows, the grid holds the placeholder row from the load query. That row counts
 				// as unchanged, so GetChanges would miss it, and every grid row is sent as an
 				// insert instead.
-				DataTable dataByCommandText = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
-				if (dataByCommandText.Rows.Count == 0)
+				DataTable dtSaved = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
+				if (dtSaved.Rows.Count == 0)
 				{
-					changes = this.dtLeaveCategoryLoad;
-					changes2 = null;
+					dtInsert = this.dtLeaveCategoryLoad;
+					dtUpdate = null;
 				}
-				if (changes != null)
+				if (dtInsert != null)
 				{
-					for (int num = 0; num < changes.Rows.Count; num++)
+					for (int num = 0; num < dtInsert.Rows.Count; num++)
 					{
 						// Blank cells fall back to "", 0 and False. LeaveCount and ID must fit in
 						// a 16-bit integer, or Convert.ToInt16 throws.
-						DataTable dataTable = BOEmployeeDetails.spAddLeaveCategory("InsertLeaveCategory", CommonMethod.isnull(Convert.ToString(changes.Rows[num]["ItemName"]), ""), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(changes.Rows[num]["LeaveCount"]), "0")), Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(changes.Rows[num]["Extinct"]), "False")), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(changes.Rows[num]["ID"]), "0")));
+						DataTable dataTable = BOEmployeeDetails.spAddLeaveCategory("InsertLeaveCategory", CommonMethod.isnull(Convert.ToString(dtInsert.Rows[num]["ItemName"]), ""), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(dtInsert.Rows[num]["LeaveCount"]), "0")), Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtInsert.Rows[num]["Extinct"]), "False")), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(dtInsert.Rows[num]["ID"]), "0")));
 					}
 					MessageBox.Show("LeaveCategory Saved Sucessfully..", "WinNest Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					// changes2 was taken before this reload, so the update loop below still works
+					// dtUpdate was taken before this reload, so the update loop below still works
 					// from the edits made before saving.
 					this.dtLeaveCategoryLoad = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
 					this.gc_LeaveCategory.DataSource = this.dtLeaveCategoryLoad;
 				}
-				if (changes2 != null)
+				if (dtUpdate != null)
 				{
-					for (int num = 0; num < changes2.Rows.Count; num++)
+					for (int num = 0; num < dtUpdate.Rows.Count; num++)
 					{
-						DataTable dataTable = BOEmployeeDetails.spAddLeaveCategory("UpdateLeaveCategory", CommonMethod.isnull(Convert.ToString(changes2.Rows[num]["ItemName"]), ""), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(changes2.Rows[num]["LeaveCount"]), "0")), Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(changes2.Rows[num]["Extinct"]), "")), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(changes2.Rows[num]["ID"]), "")));
+						DataTable dataTable = BOEmployeeDetails.spAddLeaveCategory("UpdateLeaveCategory", CommonMethod.isnull(Convert.ToString(dtUpdate.Rows[num]["ItemName"]), ""), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(dtUpdate.Rows[num]["LeaveCount"]), "0")), Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtUpdate.Rows[num]["Extinct"]), "")), Convert.ToInt16(CommonMethod.isnull(Convert.ToString(dtUpdate.Rows[num]["ID"]), "")));
 					}
 					MessageBox.Show("LeaveCategory Update Sucessfully..", "WinNest Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.dtLeaveCategoryLoad = this.df.GetDataByCommandText("SELECT ID, LeaveCategory AS ItemName,LeaveCount,Extinct FROM [dbo].[AddLeaveCategory]");
