@@ -2032,7 +2032,7 @@ namespace TorneVel.POS
                         YPosCompTagValue1 += CompTagValue1Y;
                         // The CompanyTagValue rows print their layout TagName text. No company
                         // column is read for them.
-                        string CompTagValue1Taxname = CommonMethod.isnull(Convert.ToString(dtCompTagValue1.Rows[0]["TagName"]), "");
+                        string CompTagValue1Tagname = CommonMethod.isnull(Convert.ToString(dtCompTagValue1.Rows[0]["TagName"]), "");
 
                         string FontRvalue = CommonMethod.isnull(Convert.ToString(dtCompTagValue1.Rows[0]["R"]), "");
                         string FontGValue = CommonMethod.isnull(Convert.ToString(dtCompTagValue1.Rows[0]["G"]), "");
@@ -2043,7 +2043,7 @@ namespace TorneVel.POS
                         int FontBColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FontBValue), "0"));
                         int FontAColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FontAValue), "0"));
                         SolidBrush CompTagValue1brush = new SolidBrush(Color.FromArgb(FontAColor, FontRColor, FontGColor, FontBColor));
-                        e.Graphics.DrawString(CompTagValue1Taxname, CompTagValue1Font, CompTagValue1brush, CompTagValue1X, YPosCompTagValue1);
+                        e.Graphics.DrawString(CompTagValue1Tagname, CompTagValue1Font, CompTagValue1brush, CompTagValue1X, YPosCompTagValue1);
                     }
                     else
                     {
@@ -2068,7 +2068,7 @@ namespace TorneVel.POS
                         float CompTagValue2Y = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(CompTagValue2Yaxis), "0"));
 
                         YPosCompTagValue2 += CompTagValue2Y;
-                        string CompTagValue2Taxname = CommonMethod.isnull(Convert.ToString(dtCompTagValue2.Rows[0]["TagName"]), "");
+                        string CompTagValue2Tagname = CommonMethod.isnull(Convert.ToString(dtCompTagValue2.Rows[0]["TagName"]), "");
 
                         string FontRvalue = CommonMethod.isnull(Convert.ToString(dtCompTagValue2.Rows[0]["R"]), "");
                         string FontGValue = CommonMethod.isnull(Convert.ToString(dtCompTagValue2.Rows[0]["G"]), "");
@@ -2079,7 +2079,7 @@ namespace TorneVel.POS
                         int FontBColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FontBValue), "0"));
                         int FontAColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FontAValue), "0"));
                         SolidBrush CompTagValue2brush = new SolidBrush(Color.FromArgb(FontAColor, FontRColor, FontGColor, FontBColor));
-                        e.Graphics.DrawString(CompTagValue2Taxname, CompTagValue2Font, CompTagValue2brush, CompTagValue2X, YPosCompTagValue2);
+                        e.Graphics.DrawString(CompTagValue2Tagname, CompTagValue2Font, CompTagValue2brush, CompTagValue2X, YPosCompTagValue2);
                     }
                     else
                     {
@@ -2104,7 +2104,7 @@ namespace TorneVel.POS
                         float CompTagValue3Y = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(CompTagValue3Yaxis), "0"));
 
                         YPosCompTagValue3 += CompTagValue3Y;
-                        string CompTagValue3Taxname = CommonMethod.isnull(Convert.ToString(dtCompTagValue3.Rows[0]["TagName"]), "");
+                        string CompTagValue3Tagname = CommonMethod.isnull(Convert.ToString(dtCompTagValue3.Rows[0]["TagName"]), "");
 
                         string FontRvalue = CommonMethod.isnull(Convert.ToString(dtCompTagValue3.Rows[0]["R"]), "");
                         string FontGValue = CommonMethod.isnull(Convert.ToString(dtCompTagValue3.Rows[0]["G"]), "");
@@ -2115,7 +2115,7 @@ namespace TorneVel.POS
                         int FontBColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FontBValue), "0"));
                         int FontAColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FontAValue), "0"));
                         SolidBrush CompTagValue3brush = new SolidBrush(Color.FromArgb(FontAColor, FontRColor, FontGColor, FontBColor));
-                        e.Graphics.DrawString(CompTagValue3Taxname, CompTagValue3Font, CompTagValue3brush, CompTagValue3X, YPosCompTagValue3);
+                        e.Graphics.DrawString(CompTagValue3Tagname, CompTagValue3Font, CompTagValue3brush, CompTagValue3X, YPosCompTagValue3);
                     }
                     else
                     {
