@@ -1649,9 +1649,9 @@ namespace TorneVel.POS
                         int FontAColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FontAValue), "0"));
                         SolidBrush NetBasicAmtbrush = new SolidBrush(Color.FromArgb(FontAColor, FontRColor, FontGColor, FontBColor));
 
-                        string NetBasicAmtTagName = CommonMethod.isnull(Convert.ToString(dtNetBasicAmt.Rows[0]["FieldName"]), "");
+                        string NetBasicAmtFieldName = CommonMethod.isnull(Convert.ToString(dtNetBasicAmt.Rows[0]["FieldName"]), "");
 
-                        string ValueNetBasicAmt = NetBasicAmtTagName + CommonMethod.isnull(Convert.ToString(dtTotalDetailsPrint.Rows[0]["NetBasicAmount"]), "");
+                        string ValueNetBasicAmt = NetBasicAmtFieldName + CommonMethod.isnull(Convert.ToString(dtTotalDetailsPrint.Rows[0]["NetBasicAmount"]), "");
                         e.Graphics.DrawString(ValueNetBasicAmt, NetBasicAmtFont, NetBasicAmtbrush, NetBasicAmtX, YPosNetBasicAmt);
                     }
                     else
