@@ -936,10 +936,10 @@ namespace TorneVel.POS
                         int FillRectangle1X = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle1Xaxis), "0"));
                         float FillRectangle1Y = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle1Yaxis), "0"));
 
-                        string FillRectangle1TagWith = CommonMethod.isnull(Convert.ToString(dtFillRectangle1WH.Rows[0]["Xaxis"]), "");
-                        string FillRectangle1TagName = CommonMethod.isnull(Convert.ToString(dtFillRectangle1WH.Rows[0]["Yaxis"]), "");
-                        int FillRectangle1WithX = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle1TagWith), "0"));
-                        float FillRectangle1WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle1TagName), "0"));
+                        string FillRectangle1WidthText = CommonMethod.isnull(Convert.ToString(dtFillRectangle1WH.Rows[0]["Xaxis"]), "");
+                        string FillRectangle1HeightText = CommonMethod.isnull(Convert.ToString(dtFillRectangle1WH.Rows[0]["Yaxis"]), "");
+                        int FillRectangle1Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle1WidthText), "0"));
+                        float FillRectangle1Height = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle1HeightText), "0"));
 
                         string column1Tagname = CommonMethod.isnull(Convert.ToString(dtcolumn1.Rows[0]["TagName"]), "");
 
@@ -972,7 +972,7 @@ namespace TorneVel.POS
                             // The RectangleF arguments are x, y, width, height. For example, x 20,
                             // y 280, width 750 and height 25 shade a band 7.5 inches wide and a
                             // quarter inch tall.
-                            RectangleF FillRectangle1 = new RectangleF(FillRectangle1X, FillRectangle1Y, FillRectangle1WithX, FillRectangle1WithY);
+                            RectangleF FillRectangle1 = new RectangleF(FillRectangle1X, FillRectangle1Y, FillRectangle1Width, FillRectangle1Height);
                             e.Graphics.FillRectangle(FillRectanglergb1, FillRectangle1);
                         }
                         // The header text is drawn after the fill so that it sits on top of the
@@ -1018,10 +1018,10 @@ namespace TorneVel.POS
                         int FillRectangle2X = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle2Xaxis), "0"));
                         float FillRectangle2Y = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle2Yaxis), "0"));
 
-                        string FillRectangle2Tagwith = CommonMethod.isnull(Convert.ToString(dtFillRectangle2WH.Rows[0]["Xaxis"]), "");
-                        string FillRectangle2Tagname = CommonMethod.isnull(Convert.ToString(dtFillRectangle2WH.Rows[0]["Yaxis"]), "");
-                        float FillRectangle2WithX = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle2Tagwith), "0"));
-                        float FillRectangle2WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle2Tagname), "0"));
+                        string FillRectangle2WidthText = CommonMethod.isnull(Convert.ToString(dtFillRectangle2WH.Rows[0]["Xaxis"]), "");
+                        string FillRectangle2HeightText = CommonMethod.isnull(Convert.ToString(dtFillRectangle2WH.Rows[0]["Yaxis"]), "");
+                        float FillRectangle2Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle2WidthText), "0"));
+                        float FillRectangle2Height = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(FillRectangle2HeightText), "0"));
 
                         string column2Tagname = CommonMethod.isnull(Convert.ToString(dtcolumn2.Rows[0]["TagName"]), "");
 
@@ -1049,7 +1049,7 @@ namespace TorneVel.POS
                         {
                             // This uses the same argument order as the first shading: XY2 gives x
                             // and y, and WH2 gives width and height.
-                            RectangleF FillRectangle2 = new RectangleF(FillRectangle2X, FillRectangle2Y, FillRectangle2WithX, FillRectangle2WithY);
+                            RectangleF FillRectangle2 = new RectangleF(FillRectangle2X, FillRectangle2Y, FillRectangle2Width, FillRectangle2Height);
                             e.Graphics.FillRectangle(FillRectanglergb2, FillRectangle2);
                         }
                         e.Graphics.DrawString(column2Tagname, column2Font, column2brush, column2X, YPoscolumn2);
