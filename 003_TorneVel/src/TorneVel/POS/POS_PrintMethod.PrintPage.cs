@@ -2178,11 +2178,8 @@ namespace TorneVel.POS
                     {
                         string drawrectangle1X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1.Rows[0]["Xaxis"]), "");
                         string drawrectangle1Y = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1.Rows[0]["Yaxis"]), "");
-                        // The stored Xaxis goes into drawrectangle1Yaxis, and that variable is
-                        // passed as the rectangle's x. The names are crossed, but the stored X
-                        // still ends up as the horizontal position.
-                        drawrectangle1Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1X), "0"));
-                        drawrectangle1Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1Y), "0"));
+                        drawrectangle1Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1X), "0"));
+                        drawrectangle1Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1Y), "0"));
 
                         string drawrectangle1Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["Xaxis"]), "");
                         string drawrectangle1Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["Yaxis"]), "");
@@ -2206,7 +2203,7 @@ namespace TorneVel.POS
                         // The outline uses a 1-unit pen, which is 1/100 inch wide. The boxes are
                         // drawn after all the text, so their lines are printed over any text they
                         // cross.
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle1brush, 1), drawrectangle1Yaxis, drawrectangle1Xaxis, drawrectangle1WithY, drawrectangle1HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle1brush, 1), drawrectangle1Xaxis, drawrectangle1Yaxis, drawrectangle1WithY, drawrectangle1HeightX);
                     }
 
                     DataView dvprintDrawRectangle2 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2224,8 +2221,8 @@ namespace TorneVel.POS
                     {
                         string drawrectangle2X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2.Rows[0]["Xaxis"]), "");
                         string drawrectangle2Y = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2.Rows[0]["Yaxis"]), "");
-                        drawrectangle2Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2X), "0"));
-                        drawrectangle2Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2Y), "0"));
+                        drawrectangle2Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2X), "0"));
+                        drawrectangle2Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2Y), "0"));
 
                         string drawrectangle2Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["Xaxis"]), "");
                         string drawrectangle2Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["Yaxis"]), "");
@@ -2245,7 +2242,7 @@ namespace TorneVel.POS
                         int DrawRectangle2BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle2BValue), "0"));
                         int DrawRectangle2AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle2AValue), "0"));
                         SolidBrush drawrectangle2brush = new SolidBrush(Color.FromArgb(DrawRectangle2AColor, DrawRectangle2RColor, DrawRectangle2GColor, DrawRectangle2BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle2brush, 1), drawrectangle2Yaxis, drawrectangle2Xaxis, drawrectangle2WithY, drawrectangle2HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle2brush, 1), drawrectangle2Xaxis, drawrectangle2Yaxis, drawrectangle2WithY, drawrectangle2HeightX);
                     }
 
                     DataView dvprintDrawRectangle3 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2264,8 +2261,8 @@ namespace TorneVel.POS
                     {
                         string drawrectangle3X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3.Rows[0]["Xaxis"]), "");
                         string drawrectangle3Y = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3.Rows[0]["Yaxis"]), "");
-                        drawrectangle3Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3X), "0"));
-                        drawrectangle3Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3Y), "0"));
+                        drawrectangle3Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3X), "0"));
+                        drawrectangle3Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3Y), "0"));
 
                         string drawrectangle3Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["Xaxis"]), "");
                         string drawrectangle3Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["Yaxis"]), "");
@@ -2284,7 +2281,7 @@ namespace TorneVel.POS
                         int DrawRectangle3BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle3BValue), "0"));
                         int DrawRectangle3AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle3AValue), "0"));
                         SolidBrush drawrectangle3brush = new SolidBrush(Color.FromArgb(DrawRectangle3AColor, DrawRectangle3RColor, DrawRectangle3GColor, DrawRectangle3BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle3brush, 1), drawrectangle3Yaxis, drawrectangle3Xaxis, drawrectangle3WithY, drawrectangle3HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle3brush, 1), drawrectangle3Xaxis, drawrectangle3Yaxis, drawrectangle3WithY, drawrectangle3HeightX);
                     }
 
                     DataView dvprintDrawRectangle4 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2302,8 +2299,8 @@ namespace TorneVel.POS
                     {
                         string drawrectangle4X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4.Rows[0]["Xaxis"]), "");
                         string drawrectangle4Y = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4.Rows[0]["Yaxis"]), "");
-                        drawrectangle4Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4X), "0"));
-                        drawrectangle4Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4Y), "0"));
+                        drawrectangle4Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4X), "0"));
+                        drawrectangle4Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4Y), "0"));
 
                         string drawrectangle4Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["Xaxis"]), "");
                         string drawrectangle4Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["Yaxis"]), "");
@@ -2321,7 +2318,7 @@ namespace TorneVel.POS
                         int DrawRectangle4BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle4BValue), "0"));
                         int DrawRectangle4AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle4AValue), "0"));
                         SolidBrush drawrectangle4brush = new SolidBrush(Color.FromArgb(DrawRectangle4AColor, DrawRectangle4RColor, DrawRectangle4GColor, DrawRectangle4BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle4brush, 1), drawrectangle4Yaxis, drawrectangle4Xaxis, drawrectangle4WithY, drawrectangle4HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle4brush, 1), drawrectangle4Xaxis, drawrectangle4Yaxis, drawrectangle4WithY, drawrectangle4HeightX);
                     }
 
                     DataView dvprintDrawRectangle5 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2339,8 +2336,8 @@ namespace TorneVel.POS
                     {
                         string drawrectangle5X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5.Rows[0]["Xaxis"]), "");
                         string drawrectangle5Y = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5.Rows[0]["Yaxis"]), "");
-                        drawrectangle5Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5X), "0"));
-                        drawrectangle5Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5Y), "0"));
+                        drawrectangle5Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5X), "0"));
+                        drawrectangle5Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5Y), "0"));
 
                         string drawrectangle5Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["Xaxis"]), "");
                         string drawrectangle5Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["Yaxis"]), "");
@@ -2358,7 +2355,7 @@ namespace TorneVel.POS
                         int DrawRectangle5BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle5BValue), "0"));
                         int DrawRectangle5AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle5AValue), "0"));
                         SolidBrush drawrectangle5brush = new SolidBrush(Color.FromArgb(DrawRectangle5AColor, DrawRectangle5RColor, DrawRectangle5GColor, DrawRectangle5BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle5brush, 1), drawrectangle5Yaxis, drawrectangle5Xaxis, drawrectangle5WithY, drawrectangle5HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle5brush, 1), drawrectangle5Xaxis, drawrectangle5Yaxis, drawrectangle5WithY, drawrectangle5HeightX);
                     }
 
                     DataView dvprintDrawRectangle6 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
