@@ -2169,8 +2169,8 @@ namespace TorneVel.POS
                     DataTable dtDrawRectangle1WH = dvDrawRectangle1WH.ToTable(true);
                     bool blDrawRectangle1WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["Extinct"]), ""));
 
-                    float drawrectangle1Xaxis, drawrectangle1Yaxis, drawrectangle1WithY;
-                    float drawrectangle1HeightX = 0;
+                    float drawrectangle1Xaxis, drawrectangle1Yaxis, drawrectangle1Width;
+                    float drawrectangle1Height = 0;
                     // A rectangle is drawn only when both its XY row and its WH row are enabled.
                     // Both rows are looked up in any case, so a missing row throws even when the
                     // rectangle is off.
@@ -2181,15 +2181,15 @@ namespace TorneVel.POS
                         drawrectangle1Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1X), "0"));
                         drawrectangle1Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1Y), "0"));
 
-                        string drawrectangle1Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle1Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["Yaxis"]), "");
+                        string drawrectangle1WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle1HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["Yaxis"]), "");
                         // The width is taken from the WH row's Xaxis.
-                        drawrectangle1WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1Height), "0"));
+                        drawrectangle1Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle1WidthText), "0"));
 
                         // The height follows the page content instead of a stored value. With
                         // Line8 at 600, the box is 608 units tall, measured down from its stored
                         // top.
-                        drawrectangle1HeightX = YPosline8 + 8;
+                        drawrectangle1Height = YPosline8 + 8;
 
                         string DrawRectangle1Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["R"]), "");
                         string DrawRectangle1GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle1WH.Rows[0]["G"]), "");
@@ -2203,7 +2203,7 @@ namespace TorneVel.POS
                         // The outline uses a 1-unit pen, which is 1/100 inch wide. The boxes are
                         // drawn after all the text, so their lines are printed over any text they
                         // cross.
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle1brush, 1), drawrectangle1Xaxis, drawrectangle1Yaxis, drawrectangle1WithY, drawrectangle1HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle1brush, 1), drawrectangle1Xaxis, drawrectangle1Yaxis, drawrectangle1Width, drawrectangle1Height);
                     }
 
                     DataView dvprintDrawRectangle2 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2215,8 +2215,8 @@ namespace TorneVel.POS
                     dvDrawRectangle2WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH2'";
                     DataTable dtDrawRectangle2WH = dvDrawRectangle2WH.ToTable(true);
                     bool blDrawRectangle2WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle2Xaxis, drawrectangle2Yaxis, drawrectangle2WithY;
-                    float drawrectangle2HeightX = 0;
+                    float drawrectangle2Xaxis, drawrectangle2Yaxis, drawrectangle2Width;
+                    float drawrectangle2Height = 0;
                     if (blDrawRectangle2 == true && blDrawRectangle2WH == true)
                     {
                         string drawrectangle2X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2.Rows[0]["Xaxis"]), "");
@@ -2224,14 +2224,14 @@ namespace TorneVel.POS
                         drawrectangle2Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2X), "0"));
                         drawrectangle2Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2Y), "0"));
 
-                        string drawrectangle2Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle2Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle2WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2Height), "0"));
+                        string drawrectangle2WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle2HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle2Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle2WidthText), "0"));
 
                         // The height spans from Line1 to the footer start. With Line1 at 200 and
                         // Line3's carried position at 390, the box is 390 - 200 - 20 = 170 units
                         // tall, so it grows with the number of invoice lines.
-                        drawrectangle2HeightX = YPosline3 - YPosline1 - 20;
+                        drawrectangle2Height = YPosline3 - YPosline1 - 20;
 
                         string DrawRectangle2Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["R"]), "");
                         string DrawRectangle2GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle2WH.Rows[0]["G"]), "");
@@ -2242,7 +2242,7 @@ namespace TorneVel.POS
                         int DrawRectangle2BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle2BValue), "0"));
                         int DrawRectangle2AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle2AValue), "0"));
                         SolidBrush drawrectangle2brush = new SolidBrush(Color.FromArgb(DrawRectangle2AColor, DrawRectangle2RColor, DrawRectangle2GColor, DrawRectangle2BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle2brush, 1), drawrectangle2Xaxis, drawrectangle2Yaxis, drawrectangle2WithY, drawrectangle2HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle2brush, 1), drawrectangle2Xaxis, drawrectangle2Yaxis, drawrectangle2Width, drawrectangle2Height);
                     }
 
                     DataView dvprintDrawRectangle3 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2255,8 +2255,8 @@ namespace TorneVel.POS
                     dvDrawRectangle3WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH3'";
                     DataTable dtDrawRectangle3WH = dvDrawRectangle3WH.ToTable(true);
                     bool blDrawRectangle3WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle3Xaxis, drawrectangle3Yaxis, drawrectangle3WithY;
-                    float drawrectangle3HeightX = 0;
+                    float drawrectangle3Xaxis, drawrectangle3Yaxis, drawrectangle3Width;
+                    float drawrectangle3Height = 0;
                     if (blDrawRectangle3 == true && blDrawRectangle3WH == true)
                     {
                         string drawrectangle3X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3.Rows[0]["Xaxis"]), "");
@@ -2264,13 +2264,13 @@ namespace TorneVel.POS
                         drawrectangle3Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3X), "0"));
                         drawrectangle3Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3Y), "0"));
 
-                        string drawrectangle3Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle3Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle3WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3Height), "0"));
+                        string drawrectangle3WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle3HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle3Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle3WidthText), "0"));
 
                         // Rectangle 3 uses the same Line1-to-Line3 height as rectangle 2, so the
                         // column boxes stay level with one another.
-                        drawrectangle3HeightX = YPosline3 - YPosline1 - 20;
+                        drawrectangle3Height = YPosline3 - YPosline1 - 20;
 
                         string DrawRectangle3Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["R"]), "");
                         string DrawRectangle3GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle3WH.Rows[0]["G"]), "");
@@ -2281,7 +2281,7 @@ namespace TorneVel.POS
                         int DrawRectangle3BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle3BValue), "0"));
                         int DrawRectangle3AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle3AValue), "0"));
                         SolidBrush drawrectangle3brush = new SolidBrush(Color.FromArgb(DrawRectangle3AColor, DrawRectangle3RColor, DrawRectangle3GColor, DrawRectangle3BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle3brush, 1), drawrectangle3Xaxis, drawrectangle3Yaxis, drawrectangle3WithY, drawrectangle3HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle3brush, 1), drawrectangle3Xaxis, drawrectangle3Yaxis, drawrectangle3Width, drawrectangle3Height);
                     }
 
                     DataView dvprintDrawRectangle4 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2293,8 +2293,8 @@ namespace TorneVel.POS
                     dvDrawRectangle4WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH4'";
                     DataTable dtDrawRectangle4WH = dvDrawRectangle4WH.ToTable(true);
                     bool blDrawRectangle4WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle4Xaxis, drawrectangle4Yaxis, drawrectangle4WithY;
-                    float drawrectangle4HeightX = 0;
+                    float drawrectangle4Xaxis, drawrectangle4Yaxis, drawrectangle4Width;
+                    float drawrectangle4Height = 0;
                     if (blDrawRectangle4 == true && blDrawRectangle4WH == true)
                     {
                         string drawrectangle4X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4.Rows[0]["Xaxis"]), "");
@@ -2302,12 +2302,12 @@ namespace TorneVel.POS
                         drawrectangle4Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4X), "0"));
                         drawrectangle4Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4Y), "0"));
 
-                        string drawrectangle4Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle4Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle4WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4Height), "0"));
+                        string drawrectangle4WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle4HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle4Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle4WidthText), "0"));
 
                         // Rectangle 4 shares that same computed height.
-                        drawrectangle4HeightX = YPosline3 - YPosline1 - 20;
+                        drawrectangle4Height = YPosline3 - YPosline1 - 20;
 
                         string DrawRectangle4Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["R"]), "");
                         string DrawRectangle4GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle4WH.Rows[0]["G"]), "");
@@ -2318,7 +2318,7 @@ namespace TorneVel.POS
                         int DrawRectangle4BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle4BValue), "0"));
                         int DrawRectangle4AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle4AValue), "0"));
                         SolidBrush drawrectangle4brush = new SolidBrush(Color.FromArgb(DrawRectangle4AColor, DrawRectangle4RColor, DrawRectangle4GColor, DrawRectangle4BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle4brush, 1), drawrectangle4Xaxis, drawrectangle4Yaxis, drawrectangle4WithY, drawrectangle4HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle4brush, 1), drawrectangle4Xaxis, drawrectangle4Yaxis, drawrectangle4Width, drawrectangle4Height);
                     }
 
                     DataView dvprintDrawRectangle5 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2330,8 +2330,8 @@ namespace TorneVel.POS
                     dvDrawRectangle5WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH5'";
                     DataTable dtDrawRectangle5WH = dvDrawRectangle5WH.ToTable(true);
                     bool blDrawRectangle5WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle5Xaxis, drawrectangle5Yaxis, drawrectangle5WithY;
-                    float drawrectangle5HeightX = 0;
+                    float drawrectangle5Xaxis, drawrectangle5Yaxis, drawrectangle5Width;
+                    float drawrectangle5Height = 0;
                     if (blDrawRectangle5 == true && blDrawRectangle5WH == true)
                     {
                         string drawrectangle5X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5.Rows[0]["Xaxis"]), "");
@@ -2339,12 +2339,12 @@ namespace TorneVel.POS
                         drawrectangle5Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5X), "0"));
                         drawrectangle5Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5Y), "0"));
 
-                        string drawrectangle5Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle5Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle5WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5Height), "0"));
+                        string drawrectangle5WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle5HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle5Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle5WidthText), "0"));
 
                         // Rectangle 5 shares that same computed height.
-                        drawrectangle5HeightX = YPosline3 - YPosline1 - 20;
+                        drawrectangle5Height = YPosline3 - YPosline1 - 20;
 
                         string DrawRectangle5Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["R"]), "");
                         string DrawRectangle5GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle5WH.Rows[0]["G"]), "");
@@ -2355,7 +2355,7 @@ namespace TorneVel.POS
                         int DrawRectangle5BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle5BValue), "0"));
                         int DrawRectangle5AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle5AValue), "0"));
                         SolidBrush drawrectangle5brush = new SolidBrush(Color.FromArgb(DrawRectangle5AColor, DrawRectangle5RColor, DrawRectangle5GColor, DrawRectangle5BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle5brush, 1), drawrectangle5Xaxis, drawrectangle5Yaxis, drawrectangle5WithY, drawrectangle5HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle5brush, 1), drawrectangle5Xaxis, drawrectangle5Yaxis, drawrectangle5Width, drawrectangle5Height);
                     }
 
                     DataView dvprintDrawRectangle6 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2367,8 +2367,8 @@ namespace TorneVel.POS
                     dvDrawRectangle6WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH6'";
                     DataTable dtDrawRectangle6WH = dvDrawRectangle6WH.ToTable(true);
                     bool blDrawRectangle6WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle6WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle6Xaxis, drawrectangle6Yaxis, drawrectangle6WithY, drawrectangle6HeightX;
-                    drawrectangle6HeightX = 0;
+                    float drawrectangle6Xaxis, drawrectangle6Yaxis, drawrectangle6Width, drawrectangle6Height;
+                    drawrectangle6Height = 0;
                     if (blDrawRectangle6 == true && blDrawRectangle6WH == true)
                     {
                         string drawrectangle6X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle6.Rows[0]["Xaxis"]), "");
@@ -2379,13 +2379,13 @@ namespace TorneVel.POS
                         // a stored Y of 10 with Line3 at 390 puts its top at 400.
                         drawrectangle6Yaxis += YPosline3;
 
-                        string drawrectangle6Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle6WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle6Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle6WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle6WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle6Height), "0"));
-                        float drawrectangle6HeightValue = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle6Width), "0"));
+                        string drawrectangle6WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle6WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle6HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle6WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle6Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle6WidthText), "0"));
+                        float drawrectangle6HeightValue = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle6HeightText), "0"));
                         // The height is the distance from Line6 to Line8 plus the WH row's Yaxis.
                         // For example, Line6 at 520, Line8 at 600 and a stored 15 give 95.
-                        drawrectangle6HeightX = YPosline8 - YPosline6 + drawrectangle6HeightValue;
+                        drawrectangle6Height = YPosline8 - YPosline6 + drawrectangle6HeightValue;
 
                         string DrawRectangle6Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle6WH.Rows[0]["R"]), "");
                         string DrawRectangle6GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle6WH.Rows[0]["G"]), "");
@@ -2396,7 +2396,7 @@ namespace TorneVel.POS
                         int DrawRectangle6BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle6BValue), "0"));
                         int DrawRectangle6AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle6AValue), "0"));
                         SolidBrush drawrectangle6brush = new SolidBrush(Color.FromArgb(DrawRectangle6AColor, DrawRectangle6RColor, DrawRectangle6GColor, DrawRectangle6BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle6brush, 1), drawrectangle6Xaxis, drawrectangle6Yaxis, drawrectangle6WithY, drawrectangle6HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle6brush, 1), drawrectangle6Xaxis, drawrectangle6Yaxis, drawrectangle6Width, drawrectangle6Height);
                     }
 
                     DataView dvprintDrawRectangle7 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2408,8 +2408,8 @@ namespace TorneVel.POS
                     dvDrawRectangle7WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH7'";
                     DataTable dtDrawRectangle7WH = dvDrawRectangle7WH.ToTable(true);
                     bool blDrawRectangle7WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle7WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle7Xaxis, drawrectangle7Yaxis, drawrectangle7WithY, drawrectangle7HeightX;
-                    drawrectangle7HeightX = 0;
+                    float drawrectangle7Xaxis, drawrectangle7Yaxis, drawrectangle7Width, drawrectangle7Height;
+                    drawrectangle7Height = 0;
                     if (blDrawRectangle7 == true && blDrawRectangle7WH == true)
                     {
                         string drawrectangle7X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle7.Rows[0]["Xaxis"]), "");
@@ -2419,12 +2419,12 @@ namespace TorneVel.POS
                         // position.
                         drawrectangle7Yaxis = YPosline3 - 5;
 
-                        string drawrectangle7Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle7WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle7Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle7WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle7WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle7Height), "0"));
+                        string drawrectangle7WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle7WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle7HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle7WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle7Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle7WidthText), "0"));
                         // The height is fixed at 30 units, which is 0.3 inch. Any height stored in
                         // the layout is not used.
-                        drawrectangle7HeightX = 30;
+                        drawrectangle7Height = 30;
 
                         string DrawRectangle7Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle7WH.Rows[0]["R"]), "");
                         string DrawRectangle7GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle7WH.Rows[0]["G"]), "");
@@ -2435,7 +2435,7 @@ namespace TorneVel.POS
                         int DrawRectangle7BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle7BValue), "0"));
                         int DrawRectangle7AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle7AValue), "0"));
                         SolidBrush drawrectangle7brush = new SolidBrush(Color.FromArgb(DrawRectangle7AColor, DrawRectangle7RColor, DrawRectangle7GColor, DrawRectangle7BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle7brush, 1), drawrectangle7Xaxis, drawrectangle7Yaxis, drawrectangle7WithY, drawrectangle7HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle7brush, 1), drawrectangle7Xaxis, drawrectangle7Yaxis, drawrectangle7Width, drawrectangle7Height);
                     }
 
                     DataView dvprintDeveloperName = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2487,8 +2487,8 @@ namespace TorneVel.POS
                     dvDrawRectangle8WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH8'";
                     DataTable dtDrawRectangle8WH = dvDrawRectangle8WH.ToTable(true);
                     bool blDrawRectangle8WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle8Xaxis, drawrectangle8Yaxis, drawrectangle8WithY;
-                    float drawrectangle8HeightX = 0;
+                    float drawrectangle8Xaxis, drawrectangle8Yaxis, drawrectangle8Width;
+                    float drawrectangle8Height = 0;
                     if (blDrawRectangle8 == true && blDrawRectangle8WH == true)
                     {
                         string drawrectangle8X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8.Rows[0]["Xaxis"]), "");
@@ -2498,11 +2498,11 @@ namespace TorneVel.POS
                         // Rectangle 8's top is the stored Y added to Line8's position.
                         drawrectangle8Yaxis = YPosline8 + drawrectangle8Xaxis2;
 
-                        string drawrectangle8Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle8Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle8WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle8Height), "0"));
-                        float drawrectangle8HeightValue = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle8Width), "0"));
-                        drawrectangle8HeightX = YPosline8 - YPosline8 + drawrectangle8HeightValue;
+                        string drawrectangle8WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle8HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle8Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle8WidthText), "0"));
+                        float drawrectangle8HeightValue = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle8HeightText), "0"));
+                        drawrectangle8Height = YPosline8 - YPosline8 + drawrectangle8HeightValue;
 
                         string DrawRectangle8Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["R"]), "");
                         string DrawRectangle8GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["G"]), "");
@@ -2513,7 +2513,7 @@ namespace TorneVel.POS
                         int DrawRectangle8BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle8BValue), "0"));
                         int DrawRectangle8AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle8AValue), "0"));
                         SolidBrush drawrectangle8brush = new SolidBrush(Color.FromArgb(DrawRectangle8AColor, DrawRectangle8RColor, DrawRectangle8GColor, DrawRectangle8BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle8brush, 1), drawrectangle8Xaxis, drawrectangle8Yaxis, drawrectangle8WithY, drawrectangle8HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle8brush, 1), drawrectangle8Xaxis, drawrectangle8Yaxis, drawrectangle8Width, drawrectangle8Height);
                     }
 
                     DataView dvprintDrawRectangle9 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2525,8 +2525,8 @@ namespace TorneVel.POS
                     dvDrawRectangle9WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH9'";
                     DataTable dtDrawRectangle9WH = dvDrawRectangle9WH.ToTable(true);
                     bool blDrawRectangle9WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle9Xaxis, drawrectangle9Yaxis, drawrectangle9WithY;
-                    float drawrectangle9HeightX = 0;
+                    float drawrectangle9Xaxis, drawrectangle9Yaxis, drawrectangle9Width;
+                    float drawrectangle9Height = 0;
                     if (blDrawRectangle9 == true && blDrawRectangle9WH == true)
                     {
                         string drawrectangle9X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9.Rows[0]["Xaxis"]), "");
@@ -2535,15 +2535,15 @@ namespace TorneVel.POS
                         float drawrectangle9Xaxis2 = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9Y), "0"));
                         drawrectangle9Yaxis = YPosline8 + drawrectangle9Xaxis2;
 
-                        string drawrectangle9Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle9Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle9WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9Height), "0"));
-                        float drawrectangle9HeightValue = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9Width), "0"));
-                        // This height depends on rectangle 1. drawrectangle1HeightX keeps its
+                        string drawrectangle9WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle9HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle9Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9WidthText), "0"));
+                        float drawrectangle9HeightValue = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9HeightText), "0"));
+                        // This height depends on rectangle 1. drawrectangle1Height keeps its
                         // initial 0 when rectangle 1 was not drawn. With rectangle 1 drawn and
                         // Line8 at 600, the result is 608 - 600 + 12 = 20 for a stored value of
                         // 12.
-                        drawrectangle9HeightX = drawrectangle1HeightX - YPosline8 + drawrectangle9HeightValue;
+                        drawrectangle9Height = drawrectangle1Height - YPosline8 + drawrectangle9HeightValue;
 
                         string DrawRectangle9Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["R"]), "");
                         string DrawRectangle9GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["G"]), "");
@@ -2554,7 +2554,7 @@ namespace TorneVel.POS
                         int DrawRectangle9BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle9BValue), "0"));
                         int DrawRectangle9AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle9AValue), "0"));
                         SolidBrush drawrectangle9brush = new SolidBrush(Color.FromArgb(DrawRectangle9AColor, DrawRectangle9RColor, DrawRectangle9GColor, DrawRectangle9BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle9brush, 1), drawrectangle9Xaxis, drawrectangle9Yaxis, drawrectangle9WithY, drawrectangle9HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle9brush, 1), drawrectangle9Xaxis, drawrectangle9Yaxis, drawrectangle9Width, drawrectangle9Height);
                     }
 
                     DataView dvprintDrawRectangle10 = new DataView(dtprint, "", "", DataViewRowState.CurrentRows);
@@ -2566,8 +2566,8 @@ namespace TorneVel.POS
                     dvDrawRectangle10WH.RowFilter = "[Default]=1 AND FieldType='DrawRectangleWH10'";
                     DataTable dtDrawRectangle10WH = dvDrawRectangle10WH.ToTable(true);
                     bool blDrawRectangle10WH = Convert.ToBoolean(CommonMethod.isnull(Convert.ToString(dtDrawRectangle10WH.Rows[0]["Extinct"]), ""));
-                    float drawrectangle10Xaxis, drawrectangle10Yaxis, drawrectangle10WithY;
-                    float drawrectangle10HeightX = 0;
+                    float drawrectangle10Xaxis, drawrectangle10Yaxis, drawrectangle10Width;
+                    float drawrectangle10Height = 0;
                     if (blDrawRectangle10 == true && blDrawRectangle10WH == true)
                     {
                         string drawrectangle10X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle10.Rows[0]["Xaxis"]), "");
@@ -2577,11 +2577,11 @@ namespace TorneVel.POS
                         // values. It does not move with the page content.
                         drawrectangle10Yaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle10Y), "0"));
 
-                        string drawrectangle10Height = CommonMethod.isnull(Convert.ToString(dtDrawRectangle10WH.Rows[0]["Xaxis"]), "");
-                        string drawrectangle10Width = CommonMethod.isnull(Convert.ToString(dtDrawRectangle10WH.Rows[0]["Yaxis"]), "");
-                        drawrectangle10WithY = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle10Height), "0"));
+                        string drawrectangle10WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle10WH.Rows[0]["Xaxis"]), "");
+                        string drawrectangle10HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle10WH.Rows[0]["Yaxis"]), "");
+                        drawrectangle10Width = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle10WidthText), "0"));
                         // The height is the WH row's Yaxis, used directly with no chained offset.
-                        drawrectangle10HeightX = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle10Width), "0"));
+                        drawrectangle10Height = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle10HeightText), "0"));
 
                         string DrawRectangle10Rvalue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle10WH.Rows[0]["R"]), "");
                         string DrawRectangle10GValue = CommonMethod.isnull(Convert.ToString(dtDrawRectangle10WH.Rows[0]["G"]), "");
@@ -2592,7 +2592,7 @@ namespace TorneVel.POS
                         int DrawRectangle10BColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle10BValue), "0"));
                         int DrawRectangle10AColor = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(DrawRectangle10AValue), "0"));
                         SolidBrush drawrectangle10brush = new SolidBrush(Color.FromArgb(DrawRectangle10AColor, DrawRectangle10RColor, DrawRectangle10GColor, DrawRectangle10BColor));
-                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle10brush, 1), drawrectangle10Xaxis, drawrectangle10Yaxis, drawrectangle10WithY, drawrectangle10HeightX);
+                        e.Graphics.DrawRectangle(new System.Drawing.Pen(drawrectangle10brush, 1), drawrectangle10Xaxis, drawrectangle10Yaxis, drawrectangle10Width, drawrectangle10Height);
                     }
                 }
 
