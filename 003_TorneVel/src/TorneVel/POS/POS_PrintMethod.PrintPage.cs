@@ -2494,9 +2494,9 @@ namespace TorneVel.POS
                         string drawrectangle8X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8.Rows[0]["Xaxis"]), "");
                         string drawrectangle8Y = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8.Rows[0]["Yaxis"]), "");
                         drawrectangle8Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle8X), "0"));
-                        float drawrectangle8Xaxis2 = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle8Y), "0"));
+                        float drawrectangle8YOffset = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle8Y), "0"));
                         // Rectangle 8's top is the stored Y added to Line8's position.
-                        drawrectangle8Yaxis = YPosline8 + drawrectangle8Xaxis2;
+                        drawrectangle8Yaxis = YPosline8 + drawrectangle8YOffset;
 
                         string drawrectangle8WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["Xaxis"]), "");
                         string drawrectangle8HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle8WH.Rows[0]["Yaxis"]), "");
@@ -2532,8 +2532,8 @@ namespace TorneVel.POS
                         string drawrectangle9X = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9.Rows[0]["Xaxis"]), "");
                         string drawrectangle9Y = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9.Rows[0]["Yaxis"]), "");
                         drawrectangle9Xaxis = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9X), "0"));
-                        float drawrectangle9Xaxis2 = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9Y), "0"));
-                        drawrectangle9Yaxis = YPosline8 + drawrectangle9Xaxis2;
+                        float drawrectangle9YOffset = Convert.ToInt16(CommonMethod.isnull(Convert.ToString(drawrectangle9Y), "0"));
+                        drawrectangle9Yaxis = YPosline8 + drawrectangle9YOffset;
 
                         string drawrectangle9WidthText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["Xaxis"]), "");
                         string drawrectangle9HeightText = CommonMethod.isnull(Convert.ToString(dtDrawRectangle9WH.Rows[0]["Yaxis"]), "");
