@@ -25,23 +25,19 @@ namespace ZalreTro
         private static string AESEncrypt(string InputString)
         {
             string EncryptStr = null;
-            string plainText = null;
-            plainText = InputString;
 
 
-            EncryptStr = Encrypt(plainText);
+            EncryptStr = Encrypt(InputString);
 
             return EncryptStr;
         }
 
-        private static string AESDEcrypt(string InputString)
+        private static string AESDecrypt(string InputString)
         {
             string DecryptStr = null;
-            string cipherText = null;
-            cipherText = InputString;
 
 
-            DecryptStr = Decrypt(cipherText);
+            DecryptStr = Decrypt(InputString);
 
             return DecryptStr;
         }
@@ -70,7 +66,7 @@ namespace ZalreTro
                                         {
                                             if (i == 0)
                                             {
-                                                string PDecrypt = AESDEcrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
+                                                string PDecrypt = AESDecrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
                                                 string ENTID = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["ENTID"]), "");
                                                 string EMPID = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["EMPID"]), "");
                                                 string USERNAME = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["USERNAME"]), "");
@@ -82,7 +78,7 @@ namespace ZalreTro
                                             }
                                             else if (i == 1)
                                             {
-                                                string PDecrypt = AESDEcrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
+                                                string PDecrypt = AESDecrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
                                                 string LocationCode = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["LocationCode"]), "0");
                                                 string LocationName = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["LocationName"]), "");
 
@@ -92,7 +88,7 @@ namespace ZalreTro
                                             }
                                             else if (i == 2)
                                             {
-                                                string PDecrypt = AESDEcrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
+                                                string PDecrypt = AESDecrypt(MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["PASSWORD"]), ""));
                                                 string companycode = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["companycode"]), "0");
                                                 string companyname = MilaNo.CommonMethod.isnull(Convert.ToString(DS.Tables[i].Rows[j]["companyname"]), "");
 
