@@ -14,7 +14,7 @@ using ZalreTro;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// J15 and the J13 password migration: each job through the program's own call, delivered to
+    /// The outside services and the password migration: each through the program's own call, delivered to
     /// its stand-in (SMS gateway, SMTP server, spooler, AESCrypt), and read back where it arrived.
     /// </summary>
     [Collection("Database")]

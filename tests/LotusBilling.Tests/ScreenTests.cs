@@ -11,7 +11,7 @@ using ZalreTro.TORVEZA_CommanForms;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// J3, J4, J11 and J12: the login, the main window and the screens it opens.
+    /// The login, the main window and the screens it opens.
     /// </summary>
     [Collection("Database")]
     public class ScreenTests

@@ -15,7 +15,7 @@ using Xunit;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// J1 and J2: Program.Main's checks in order, and the trial licence behind them.
+    /// Program.Main's checks in order, and the trial licence behind them.
     /// </summary>
     [Collection("Database")]
     public class StartupTests
