@@ -14,8 +14,9 @@ using ZalreTro;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// The outside services and the password migration: each through the program's own call, delivered to
-    /// its stand-in (SMS gateway, SMTP server, spooler, AESCrypt), and read back where it arrived.
+    /// The outside services and the password migration, each through the program's own call:
+    /// delivered to its stand-in (SMS gateway, SMTP server, spooler, AESCrypt), and read back
+    /// where it arrived.
     /// </summary>
     [Collection("Database")]
     public class OutsideServiceTests
