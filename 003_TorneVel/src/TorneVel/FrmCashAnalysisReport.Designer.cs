@@ -795,7 +795,7 @@ namespace TorneVel
             this.Name = "FrmCashAnalysisReport";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "OnHand Cash Report";
-            this.Load += new System.EventHandler(this.FrmStockAnalysisReport_Load);
+            this.Load += new System.EventHandler(this.FrmCashAnalysisReport_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pivGridConStockReport)).EndInit();
             this.panel3.ResumeLayout(false);
             this.FloLayPanButtonGroup.ResumeLayout(false);

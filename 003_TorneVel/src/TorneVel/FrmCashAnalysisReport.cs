@@ -355,7 +355,7 @@ namespace TorneVel
             this.Close();
         }
 
-        private void FrmStockAnalysisReport_Load(object sender, EventArgs e)
+        private void FrmCashAnalysisReport_Load(object sender, EventArgs e)
         {
             try
             {
@@ -383,7 +383,7 @@ namespace TorneVel
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmStockAnalysisReport : FrmStockAnalysisReport_Load", ex.Message);
+                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmCashAnalysisReport : FrmCashAnalysisReport_Load", ex.Message);
             }
         }
 

@@ -323,7 +323,7 @@ namespace TorneVel
             this.Close();
         }
 
-        private void FrmInventoryMovementAnalysisReport_Load(object sender, EventArgs e)
+        private void FrmDailyAttendanceReport_Load(object sender, EventArgs e)
         {
             try
             {
@@ -349,7 +349,7 @@ namespace TorneVel
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "FrmInventoryMovementAnalysisReport : FrmInventoryMovementAnalysisReport_Load", ex.Message);
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "FrmDailyAttendanceReport : FrmDailyAttendanceReport_Load", ex.Message);
             }
         }
 
@@ -1318,7 +1318,7 @@ namespace TorneVel
             this.Name = "FrmDailyAttendanceReport";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Daily Attendance Report";
-            this.Load += new System.EventHandler(this.FrmInventoryMovementAnalysisReport_Load);
+            this.Load += new System.EventHandler(this.FrmDailyAttendanceReport_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pivGridConStockMovementReport)).EndInit();
             this.panel4.ResumeLayout(false);
             this.FloLayPanButtonGroup.ResumeLayout(false);
