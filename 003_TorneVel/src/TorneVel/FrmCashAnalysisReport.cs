@@ -425,7 +425,7 @@ namespace TorneVel
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmStockAnalysisReport : btnPrintPreview_Click", ex.Message);
+                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmCashAnalysisReport : btnPrintPreview_Click", ex.Message);
             }
         }
     }

@@ -104,7 +104,7 @@ namespace TorneVel
             }
             catch (Exception ex)
             {
-                ErrorLog.WriteToFile(Data_File.errorFile, " FrmPurchaseEntry : GetClientID", ex.Message);
+                ErrorLog.WriteToFile(Data_File.errorFile, "FrmCollectionSalesAnalysisReport : GetClientID", ex.Message);
                 // On failure the lookup keeps its previous data source. The error is only logged.
                 return;
             }

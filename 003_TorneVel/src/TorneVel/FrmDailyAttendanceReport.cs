@@ -170,7 +170,7 @@ namespace TorneVel
             catch (Exception ex)
             {
                 // The wait form is closed here so it cannot stay on screen after a failure.
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "btnProceedSTR_Click", ex.Message);
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "btnProceedSMR_Click", ex.Message);
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
                 MessageBox.Show(ex.Message, "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -392,7 +392,7 @@ namespace TorneVel
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmInventoryMovementAnalysisReport : btnPrintPreview_Click", ex.Message);
+                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmDailyAttendanceReport : btnPrintPreview_Click", ex.Message);
             }
         }
 
