@@ -182,7 +182,7 @@ namespace TorneVel
                         }
                         // The server formats the chosen date as "day month-name year", and that
                         // string becomes the end of the window caption.
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(dtFrom).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + dtFrom.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
                         Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
                     }
                     if (dEToDateSTR.Text.Contains('/')) {
@@ -193,7 +193,7 @@ namespace TorneVel
                             Text = "";
                             Text = Convert.ToString(dt1.Rows[0][1]);
                         }
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(dtFrom).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + dtFrom.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
                         Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
                     }
                     if (splashScreenManager1.IsSplashFormVisible)

@@ -229,8 +229,8 @@ namespace TorneVel
                         // The server formats both dates as day, month name and year, so 2024-03-05
                         // becomes "5 March 2024". Each date is first written as yyyyMMdd, which
                         // the server reads the same way whatever the UI culture or login language is.
-                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd") + "' " +
-                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyyMMdd") + "' " +
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fromDate.ToString("yyyyMMdd") + "' " +
+                        "declare @Date2 DateTime set @Date2='" + toDate.ToString("yyyyMMdd") + "' " +
                         "select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
 
                         // This assignment replaces the title set from dt1 above, so the period
@@ -253,8 +253,8 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
 
-                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd") + "' " +
-                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyyMMdd") + "' " +
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fromDate.ToString("yyyyMMdd") + "' " +
+                        "declare @Date2 DateTime set @Date2='" + toDate.ToString("yyyyMMdd") + "' " +
                         "select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
 
                         // This title starts with a space, so it differs slightly from the title
