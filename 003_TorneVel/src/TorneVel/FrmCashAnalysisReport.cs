@@ -171,8 +171,8 @@ namespace TorneVel
                     // "/" uses dd/MM/yyyy. Text with neither separator runs no query and leaves
                     // the grid with no data source.
                     if (dEToDateSTR.Text.Contains('-')) {
-                        DateTime dtFrom = DateTime.ParseExact(@isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                        dt = df.GetCashHandReport(dtFrom);
+                        DateTime asOnDate = DateTime.ParseExact(@isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                        dt = df.GetCashHandReport(asOnDate);
                         pivGridConStockReport.DataSource = dt;
                         // The caption is taken from the second column of the first row of dt1 only
                         // when that table has rows.
@@ -182,18 +182,18 @@ namespace TorneVel
                         }
                         // The server formats the chosen date as "day month-name year", and that
                         // string becomes the end of the window caption.
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + dtFrom.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + asOnDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
                         Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
                     }
                     if (dEToDateSTR.Text.Contains('/')) {
-                        DateTime dtFrom = DateTime.ParseExact(@isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                        dt = df.GetCashHandReport(dtFrom);
+                        DateTime asOnDate = DateTime.ParseExact(@isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                        dt = df.GetCashHandReport(asOnDate);
                         pivGridConStockReport.DataSource = dt;
                         if (dt1 != null && dt1.Rows.Count > 0) {
                             Text = "";
                             Text = Convert.ToString(dt1.Rows[0][1]);
                         }
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + dtFrom.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + asOnDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
                         Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
                     }
                     if (splashScreenManager1.IsSplashFormVisible)
