@@ -171,7 +171,7 @@ namespace TorneVel
                     // "/" uses dd/MM/yyyy. Text with neither separator runs no query and leaves
                     // the grid with no data source.
                     if (dEToDateSTR.Text.Contains('-')) {
-                        DateTime asOnDate = DateTime.ParseExact(@isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                        DateTime asOnDate = DateTime.ParseExact(isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         dt = df.GetCashHandReport(asOnDate);
                         pivGridConStockReport.DataSource = dt;
                         // The caption is taken from the second column of the first row of dt1 only
@@ -186,7 +186,7 @@ namespace TorneVel
                         Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
                     }
                     if (dEToDateSTR.Text.Contains('/')) {
-                        DateTime asOnDate = DateTime.ParseExact(@isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                        DateTime asOnDate = DateTime.ParseExact(isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         dt = df.GetCashHandReport(asOnDate);
                         pivGridConStockReport.DataSource = dt;
                         if (dt1 != null && dt1.Rows.Count > 0) {
