@@ -182,8 +182,8 @@ namespace TorneVel
                         }
                         // The server formats the chosen date as "day month-name year", and that
                         // string becomes the end of the window caption.
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + asOnDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
-                        Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
+                        DataTable asOnDateName = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + asOnDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(asOnDateName.Rows[0][0]) + "";
                     }
                     if (dEToDateSTR.Text.Contains('/')) {
                         DateTime asOnDate = DateTime.ParseExact(isnull(dEToDateSTR.Text, DateTime.Today.Date.ToString()), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
@@ -193,8 +193,8 @@ namespace TorneVel
                             Text = "";
                             Text = Convert.ToString(dt1.Rows[0][1]);
                         }
-                        DataTable TableAs = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + asOnDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
-                        Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(TableAs.Rows[0][0]) + "";
+                        DataTable asOnDateName = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + asOnDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        Text = " OnHand Cash Report : AsOnDate : " + Convert.ToString(asOnDateName.Rows[0][0]) + "";
                     }
                     if (splashScreenManager1.IsSplashFormVisible)
                         splashScreenManager1.CloseWaitForm();

@@ -187,8 +187,8 @@ namespace TorneVel
                         }
                         // SQL Server formats the date as day number, month name and year, which
                         // becomes the title suffix.
-                        System.Data.DataTable dt99 = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Date.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
-                        this.Text = this.Text + " Invoice Collection Report : AsOnDate : " + Convert.ToString(dt99.Rows[0][0]);
+                        System.Data.DataTable asOnDateName = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Date.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        this.Text = this.Text + " Invoice Collection Report : AsOnDate : " + Convert.ToString(asOnDateName.Rows[0][0]);
                     }
                     if (dtPikToCollectionPOS.Text.Contains('/'))
                     {
@@ -202,8 +202,8 @@ namespace TorneVel
                             this.Text = "";
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
-                        System.Data.DataTable dt99 = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Date.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
-                        this.Text = this.Text + " Invoice Collection Report : AsOnDate : " + Convert.ToString(dt99.Rows[0][0]);
+                        System.Data.DataTable asOnDateName = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Date.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1)");
+                        this.Text = this.Text + " Invoice Collection Report : AsOnDate : " + Convert.ToString(asOnDateName.Rows[0][0]);
                     }
                     #endregion
 

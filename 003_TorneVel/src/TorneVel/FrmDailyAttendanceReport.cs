@@ -130,8 +130,8 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
                         //time analysis
-                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fDate.ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + tDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
-                        this.Text = " Daily Attendance Report : Period : " + (Convert.ToString(da.Rows[0][0])) + " To " + (Convert.ToString(da.Rows[0][1]));
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fDate.ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + tDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
+                        this.Text = " Daily Attendance Report : Period : " + (Convert.ToString(periodDate.Rows[0][0])) + " To " + (Convert.ToString(periodDate.Rows[0][1]));
                         //time analysis
                     }
                     if (isnull(dEFromDateSMR.Text, dEToDateSMR.Text).Contains('/'))
@@ -146,8 +146,8 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
                         //time analysis
-                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fDate.ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + tDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
-                        this.Text = "Daily Attendance Report : Period : " + (Convert.ToString(da.Rows[0][0])) + " To " + (Convert.ToString(da.Rows[0][1]));
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fDate.ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + tDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
+                        this.Text = "Daily Attendance Report : Period : " + (Convert.ToString(periodDate.Rows[0][0])) + " To " + (Convert.ToString(periodDate.Rows[0][1]));
                         //time analysis
 
                     }
