@@ -51,7 +51,7 @@ namespace TorneVel
             ReportName = this.Text;
         }
 
-        private bool IsPanelAutoHiddenBottom(DockPanel panel)
+        private bool IsPanelAutoHiddenRight(DockPanel panel)
         {
             // Returns true only when the panel sits in the auto-hide container on the right edge.
             // It returns false when there is no such container.

@@ -42,13 +42,12 @@ namespace TorneVel
         #endregion
 
         /// <summary>
-        /// Checks the right-side auto-hide container, not the bottom one. Returns false when no
-        /// such container exists.
+        /// Checks the right-side auto-hide container. Returns false when no such container exists.
         /// </summary>
-        private bool IsPanelAutoHiddenBottom(DevExpress.XtraBars.Docking.DockPanel panel)
+        private bool IsPanelAutoHiddenRight(DevExpress.XtraBars.Docking.DockPanel panel)
         {
-            DevExpress.XtraBars.Docking.AutoHideContainer autoHideBottom = panel.DockManager.AutoHideContainers[DevExpress.XtraBars.Docking.DockingStyle.Right];
-            return (autoHideBottom == null) ? false : autoHideBottom.Contains(panel);
+            DevExpress.XtraBars.Docking.AutoHideContainer autoHideRight = panel.DockManager.AutoHideContainers[DevExpress.XtraBars.Docking.DockingStyle.Right];
+            return (autoHideRight == null) ? false : autoHideRight.Contains(panel);
         }
 
         #region METHODS

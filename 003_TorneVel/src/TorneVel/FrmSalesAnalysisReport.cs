@@ -135,10 +135,9 @@ namespace TorneVel
         }
 
         /// <summary>
-        /// This checks the Right auto-hide container even though the method name says Bottom. A
-        /// missing container counts as not hidden.
+        /// This checks the Right auto-hide container. A missing container counts as not hidden.
         /// </summary>
-        bool IsPanelAutoHiddenBottom(DevExpress.XtraBars.Docking.DockPanel panel)
+        bool IsPanelAutoHiddenRight(DevExpress.XtraBars.Docking.DockPanel panel)
         {
             DevExpress.XtraBars.Docking.AutoHideContainer autoHideContainer =
                 panel.DockManager.AutoHideContainers[DevExpress.XtraBars.Docking.DockingStyle.Right];
