@@ -364,12 +364,12 @@ namespace TorneVel
                 if (sfd.ShowDialog() == DialogResult.OK && sfd.FileName.Length > 0)
                 {
                     string reportName = "InvoiceReport";
-                    string fileName = "";
+                    string storedLayout = "";
                     // This is the same temporary path that FrmSalesAnalysisReport_Load writes the
                     // stored layout to. It is missing until a stored layout has been opened.
                     string input = System.Windows.Forms.Application.StartupPath + "\\ImportReport.xml";
 
-                    fileName = System.IO.File.Exists(input) ? System.IO.File.ReadAllText(input) : "";
+                    storedLayout = System.IO.File.Exists(input) ? System.IO.File.ReadAllText(input) : "";
                     // The dialog filter only offers *.xml, so this branch runs only when the user
                     // types a .dat name. Saving a .dat file writes the pivot data as well as the
                     // layout.
@@ -385,16 +385,16 @@ namespace TorneVel
                         pivGridConSalesReport.DataSource = null;
                         pivGridConSalesReport.SaveLayoutToXml(sfd.FileName, DevExpress.Utils.OptionsLayoutBase.FullLayout);
                         string file = sfd.FileName;
-                        string fileNameQuery = "";
-                        fileNameQuery = System.IO.File.ReadAllText(file);
+                        string layoutXml = "";
+                        layoutXml = System.IO.File.ReadAllText(file);
                         // Single quotes are doubled so the XML fits inside the N'...' string
                         // literal; the server stores them single again.
-                        fileNameQuery = fileNameQuery.Replace("'", "''");
+                        layoutXml = layoutXml.Replace("'", "''");
 
                         // Only an existing InvoiceReport row is updated. If the table has no such
                         // row, nothing is stored and the layout will not come back when the form
                         // next loads.
-                        DataTable dt = df.GetDataByCommandText("UPDATE ReportLayout SET Layout= N'" + fileNameQuery + "' WHERE ReportName='" + reportName + "'");
+                        DataTable dt = df.GetDataByCommandText("UPDATE ReportLayout SET Layout= N'" + layoutXml + "' WHERE ReportName='" + reportName + "'");
                     }
                 }
                 btnSaveLayoutSR.Enabled = true;
@@ -463,13 +463,13 @@ namespace TorneVel
                 string input = System.Windows.Forms.Application.StartupPath + "\\ImportReport.xml";
                 if (dt.Rows.Count > 0)
                 {
-                    string fileName = Convert.ToString(dt.Rows[0]["Layout"]);
+                    string layout = Convert.ToString(dt.Rows[0]["Layout"]);
                     // An empty Layout value means the designer defaults are kept.
-                    if (fileName != "")
+                    if (layout != "")
                     {
                         // The text is written to a file because the layout is restored from a
                         // file path.
-                        System.IO.File.WriteAllText(input, fileName);
+                        System.IO.File.WriteAllText(input, layout);
                         pivGridConSalesReport.RestoreLayoutFromXml(input);
                     }
                 }
