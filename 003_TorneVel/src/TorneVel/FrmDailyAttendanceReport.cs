@@ -335,13 +335,13 @@ namespace TorneVel
                 string filePath = Application.StartupPath + "\\ImportReport.xml";
                 if (dt.Rows.Count > 0)
                 {
-                    string LayoutFile = Convert.ToString(dt.Rows[0]["Layout"]);
+                    string layout = Convert.ToString(dt.Rows[0]["Layout"]);
                     // A missing row or empty Layout text leaves the designer layout in place.
-                    if (LayoutFile != "")
+                    if (layout != "")
                     {
                         // The stored text is written to ImportReport.xml, because the restore
                         // reads from a file path.
-                        File.WriteAllText(filePath, LayoutFile);
+                        File.WriteAllText(filePath, layout);
                         pivGridConStockMovementReport.RestoreLayoutFromXml(filePath);
                     }
                 }
