@@ -26,8 +26,8 @@ using ZalreTro.TORVEZA_CommanForms;
 namespace LotusBilling.Tests
 {
     /// <summary>
-    /// J6-J10: the four report screens as the main window opens them, filled from their procedures,
-    /// and the report tools. The data lies in March 2031 (and today for the period buttons and
+    /// The four report screens as the main window opens them, filled from their procedures, and
+    /// the report tools. The data lies in March 2031 (and today for the period buttons and
     /// collections), under its own clients, so other tests' rows do not meet it.
     /// </summary>
     [Collection("Database")]
@@ -97,7 +97,7 @@ namespace LotusBilling.Tests
         static string Period(DateTime d) { return d.ToString("d MMMM yyyy", CultureInfo.InvariantCulture); }
 
         [Fact]
-        public void J6InvoiceReportGroupsTheInvoicesOfThePeriod()
+        public void InvoiceReportGroupsTheInvoicesOfThePeriod()
         {
             List<string> messages = Open<FrmSalesAnalysisReport>("Invoice Report", frm =>
             {
@@ -132,7 +132,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J7CashReportSumsTheCashUpToTheDate()
+        public void CashReportSumsTheCashUpToTheDate()
         {
             List<string> messages = Open<FrmCashAnalysisReport>("Cash Report", frm =>
             {
@@ -153,7 +153,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J8CollectionReportShowsTheClientsCollectionsAndCredit()
+        public void CollectionReportShowsTheClientsCollectionsAndCredit()
         {
             Assert.Empty(Open<FrmCollectionSalesAnalysisReport>("Collection Report", frm =>
             {
@@ -174,7 +174,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J9AttendanceReportListsTheDaysOfThePeriod()
+        public void AttendanceReportListsTheDaysOfThePeriod()
         {
             Assert.Empty(Open<FrmDailyAttendanceReport>("Attendance Report", frm =>
             {
@@ -227,7 +227,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J10ExportsReadBackWithThePivotsCells()
+        public void ExportsReadBackWithThePivotsCells()
         {
             List<string> shown = null;
             Assert.Empty(Open<FrmSalesAnalysisReport>("Invoice Report", frm =>
@@ -261,7 +261,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J10SavedLayoutIsRestoredOnOpeningAndLoadedFromFile()
+        public void SavedLayoutIsRestoredOnOpeningAndLoadedFromFile()
         {
             DataTable saved = new Data_File().GetDataByCommandText("SELECT ReportName, Layout FROM ReportLayout");
             try
@@ -287,7 +287,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J10DataFileSavesTheLayoutAndLoadsItsData()
+        public void DataFileSavesTheLayoutAndLoadsItsData()
         {
             file = Path.Combine(Dir, "layout.dat");
             File.Delete(file);
@@ -307,7 +307,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J10FieldListMovesAField()
+        public void FieldListMovesAField()
         {
             Assert.Empty(Open<FrmCollectionSalesAnalysisReport>("Collection Report", frm =>
             {
@@ -326,7 +326,7 @@ namespace LotusBilling.Tests
         }
 
         [Fact]
-        public void J10PrintPreviewOpens()
+        public void PrintPreviewOpens()
         {
             previewed = false;
             Assert.Empty(Open<FrmCashAnalysisReport>("Cash Report", frm =>
