@@ -42,13 +42,12 @@ namespace TorneVel
         #endregion
 
         /// <summary>
-        /// Checks the right-side auto-hide container, not the bottom one. Returns false when no
-        /// such container exists.
+        /// Checks the right-side auto-hide container. Returns false when no such container exists.
         /// </summary>
-        private bool IsPanelAutoHiddenBottom(DevExpress.XtraBars.Docking.DockPanel panel)
+        private bool IsPanelAutoHiddenRight(DevExpress.XtraBars.Docking.DockPanel panel)
         {
-            DevExpress.XtraBars.Docking.AutoHideContainer autoHideBottom = panel.DockManager.AutoHideContainers[DevExpress.XtraBars.Docking.DockingStyle.Right];
-            return (autoHideBottom == null) ? false : autoHideBottom.Contains(panel);
+            DevExpress.XtraBars.Docking.AutoHideContainer autoHideRight = panel.DockManager.AutoHideContainers[DevExpress.XtraBars.Docking.DockingStyle.Right];
+            return (autoHideRight == null) ? false : autoHideRight.Contains(panel);
         }
 
         #region METHODS
@@ -130,8 +129,8 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
                         //time analysis
-                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fDate).ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(tDate).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
-                        this.Text = " Daily Attendance Report : Period : " + (Convert.ToString(da.Rows[0][0])) + " To " + (Convert.ToString(da.Rows[0][1]));
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fDate.ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + tDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
+                        this.Text = " Daily Attendance Report : Period : " + (Convert.ToString(periodDate.Rows[0][0])) + " To " + (Convert.ToString(periodDate.Rows[0][1]));
                         //time analysis
                     }
                     if (isnull(dEFromDateSMR.Text, dEToDateSMR.Text).Contains('/'))
@@ -146,8 +145,8 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
                         //time analysis
-                        DataTable da = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fDate).ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(tDate).ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
-                        this.Text = "Daily Attendance Report : Period : " + (Convert.ToString(da.Rows[0][0])) + " To " + (Convert.ToString(da.Rows[0][1]));
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fDate.ToString("yyyyMMdd") + "' declare @Date2 DateTime set @Date2='" + tDate.ToString("yyyyMMdd") + "' select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
+                        this.Text = "Daily Attendance Report : Period : " + (Convert.ToString(periodDate.Rows[0][0])) + " To " + (Convert.ToString(periodDate.Rows[0][1]));
                         //time analysis
 
                     }
@@ -170,7 +169,7 @@ namespace TorneVel
             catch (Exception ex)
             {
                 // The wait form is closed here so it cannot stay on screen after a failure.
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "btnProceedSTR_Click", ex.Message);
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "btnProceedSMR_Click", ex.Message);
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
                 MessageBox.Show(ex.Message, "AlriTra Alert", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -323,7 +322,7 @@ namespace TorneVel
             this.Close();
         }
 
-        private void FrmInventoryMovementAnalysisReport_Load(object sender, EventArgs e)
+        private void FrmDailyAttendanceReport_Load(object sender, EventArgs e)
         {
             try
             {
@@ -336,20 +335,20 @@ namespace TorneVel
                 string filePath = Application.StartupPath + "\\ImportReport.xml";
                 if (dt.Rows.Count > 0)
                 {
-                    string LayoutFile = Convert.ToString(dt.Rows[0]["Layout"]);
+                    string layout = Convert.ToString(dt.Rows[0]["Layout"]);
                     // A missing row or empty Layout text leaves the designer layout in place.
-                    if (LayoutFile != "")
+                    if (layout != "")
                     {
                         // The stored text is written to ImportReport.xml, because the restore
                         // reads from a file path.
-                        File.WriteAllText(filePath, LayoutFile);
+                        File.WriteAllText(filePath, layout);
                         pivGridConStockMovementReport.RestoreLayoutFromXml(filePath);
                     }
                 }
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "FrmInventoryMovementAnalysisReport : FrmInventoryMovementAnalysisReport_Load", ex.Message);
+                Utility.ErrorLog.WriteToFile(Data_File.errorFile, "FrmDailyAttendanceReport : FrmDailyAttendanceReport_Load", ex.Message);
             }
         }
 
@@ -392,7 +391,7 @@ namespace TorneVel
             }
             catch (Exception ex)
             {
-                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmInventoryMovementAnalysisReport : btnPrintPreview_Click", ex.Message);
+                Utility.ErrorLog.WriteToFile(SmartAccess.Data_File.errorFile, "FrmDailyAttendanceReport : btnPrintPreview_Click", ex.Message);
             }
         }
 
@@ -1318,7 +1317,7 @@ namespace TorneVel
             this.Name = "FrmDailyAttendanceReport";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Daily Attendance Report";
-            this.Load += new System.EventHandler(this.FrmInventoryMovementAnalysisReport_Load);
+            this.Load += new System.EventHandler(this.FrmDailyAttendanceReport_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pivGridConStockMovementReport)).EndInit();
             this.panel4.ResumeLayout(false);
             this.FloLayPanButtonGroup.ResumeLayout(false);

@@ -135,10 +135,9 @@ namespace TorneVel
         }
 
         /// <summary>
-        /// This checks the Right auto-hide container even though the method name says Bottom. A
-        /// missing container counts as not hidden.
+        /// This checks the Right auto-hide container. A missing container counts as not hidden.
         /// </summary>
-        bool IsPanelAutoHiddenBottom(DevExpress.XtraBars.Docking.DockPanel panel)
+        bool IsPanelAutoHiddenRight(DevExpress.XtraBars.Docking.DockPanel panel)
         {
             DevExpress.XtraBars.Docking.AutoHideContainer autoHideContainer =
                 panel.DockManager.AutoHideContainers[DevExpress.XtraBars.Docking.DockingStyle.Right];
@@ -229,8 +228,8 @@ namespace TorneVel
                         // The server formats both dates as day, month name and year, so 2024-03-05
                         // becomes "5 March 2024". Each date is first written as yyyyMMdd, which
                         // the server reads the same way whatever the UI culture or login language is.
-                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd") + "' " +
-                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyyMMdd") + "' " +
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fromDate.ToString("yyyyMMdd") + "' " +
+                        "declare @Date2 DateTime set @Date2='" + toDate.ToString("yyyyMMdd") + "' " +
                         "select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
 
                         // This assignment replaces the title set from dt1 above, so the period
@@ -253,8 +252,8 @@ namespace TorneVel
                             this.Text = Convert.ToString(dt1.Rows[0][1]);
                         }
 
-                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd") + "' " +
-                        "declare @Date2 DateTime set @Date2='" + Convert.ToDateTime(toDate).ToString("yyyyMMdd") + "' " +
+                        DataTable periodDate = df.GetDataByCommandText("declare @Date1 DateTime set @Date1='" + fromDate.ToString("yyyyMMdd") + "' " +
+                        "declare @Date2 DateTime set @Date2='" + toDate.ToString("yyyyMMdd") + "' " +
                         "select DATENAME(day,@Date1)+' '+   DATENAME(mm, @Date1) +' '+DATENAME(YY,@Date1), DATENAME(day,@Date2)+' '+   DATENAME(mm, @Date2) +' '+DATENAME(YY,@Date2)");
 
                         // This title starts with a space, so it differs slightly from the title
@@ -365,12 +364,12 @@ namespace TorneVel
                 if (sfd.ShowDialog() == DialogResult.OK && sfd.FileName.Length > 0)
                 {
                     string reportName = "InvoiceReport";
-                    string fileName = "";
+                    string storedLayout = "";
                     // This is the same temporary path that FrmSalesAnalysisReport_Load writes the
                     // stored layout to. It is missing until a stored layout has been opened.
                     string input = System.Windows.Forms.Application.StartupPath + "\\ImportReport.xml";
 
-                    fileName = System.IO.File.Exists(input) ? System.IO.File.ReadAllText(input) : "";
+                    storedLayout = System.IO.File.Exists(input) ? System.IO.File.ReadAllText(input) : "";
                     // The dialog filter only offers *.xml, so this branch runs only when the user
                     // types a .dat name. Saving a .dat file writes the pivot data as well as the
                     // layout.
@@ -386,16 +385,16 @@ namespace TorneVel
                         pivGridConSalesReport.DataSource = null;
                         pivGridConSalesReport.SaveLayoutToXml(sfd.FileName, DevExpress.Utils.OptionsLayoutBase.FullLayout);
                         string file = sfd.FileName;
-                        string fileNameQuery = "";
-                        fileNameQuery = System.IO.File.ReadAllText(file);
+                        string layoutXml = "";
+                        layoutXml = System.IO.File.ReadAllText(file);
                         // Single quotes are doubled so the XML fits inside the N'...' string
                         // literal; the server stores them single again.
-                        fileNameQuery = fileNameQuery.Replace("'", "''");
+                        layoutXml = layoutXml.Replace("'", "''");
 
                         // Only an existing InvoiceReport row is updated. If the table has no such
                         // row, nothing is stored and the layout will not come back when the form
                         // next loads.
-                        DataTable dt = df.GetDataByCommandText("UPDATE ReportLayout SET Layout= N'" + fileNameQuery + "' WHERE ReportName='" + reportName + "'");
+                        DataTable dt = df.GetDataByCommandText("UPDATE ReportLayout SET Layout= N'" + layoutXml + "' WHERE ReportName='" + reportName + "'");
                     }
                 }
                 btnSaveLayoutSR.Enabled = true;
@@ -464,13 +463,13 @@ namespace TorneVel
                 string input = System.Windows.Forms.Application.StartupPath + "\\ImportReport.xml";
                 if (dt.Rows.Count > 0)
                 {
-                    string fileName = Convert.ToString(dt.Rows[0]["Layout"]);
+                    string layout = Convert.ToString(dt.Rows[0]["Layout"]);
                     // An empty Layout value means the designer defaults are kept.
-                    if (fileName != "")
+                    if (layout != "")
                     {
                         // The text is written to a file because the layout is restored from a
                         // file path.
-                        System.IO.File.WriteAllText(input, fileName);
+                        System.IO.File.WriteAllText(input, layout);
                         pivGridConSalesReport.RestoreLayoutFromXml(input);
                     }
                 }
