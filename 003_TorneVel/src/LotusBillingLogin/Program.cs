@@ -14,7 +14,6 @@ namespace LotusBillingLogin
             try
             {
                 SmartAccess.Data_File Df = new SmartAccess.Data_File();
-                LBA.DataObjects.DBTask DbObj = new LBA.DataObjects.DBTask();
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 // A failed connection opens the synchroniser as a modal dialog, and startup then
